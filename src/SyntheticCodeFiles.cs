@@ -1,0 +1,1 @@
+namespace App { internal delegate void StateChangedHandler(object sender, AppErrorEventArgs e); }
