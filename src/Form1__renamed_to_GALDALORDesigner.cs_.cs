@@ -138,7 +138,7 @@ namespace App
                 tabPanel.SelectedTab = mainPanelTab;
                 // Created before the saved list is loaded and before any project opened from the
                 // arguments is added.
-                mruFiles = new RecentFilesMenu(10, 40, exportItemsContainer, new EventHandler(OpenRecentFile));
+                mruFiles = new MruFilesManager(10, 40, exportItemsContainer, new EventHandler(OpenRecentFile));
 
                 speedItemOne.Text = StringDecryptor.Decrypt(2362);
                 speedItemTwo.Text = StringDecryptor.Decrypt(2375);

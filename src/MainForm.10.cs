@@ -41,14 +41,15 @@ namespace App
             // Split.
             if (sEntries != string.Empty)
             {
-                // Entries are split on '*' and fields on '|'. Every entry needs at least three
-                // fields, or parts[2] throws. "a|b|c*d|e|f" gives two items, tagged b+sep+c and
+                // Entries and fields are split on the separators that BuildRecentFilesList writes.
+                // Every entry needs at least three fields, or parts[2] throws. "a|b|c*d|e|f", with
+                // '|' for the field separator and '*' for the entry separator, gives two items, tagged b+sep+c and
                 // e+sep+f, where sep is the same separator BuildRecentFilesList writes between
                 // text and tag. Fields past the third are dropped.
-                string[] entries = sEntries.Split(new char[] { '*' });
+                string[] entries = sEntries.Split(StringDecryptor.Decrypt(4714).ToCharArray());
                 foreach (string entry in entries)
                 {
-                    string[] parts = entry.Split(new char[] { '|' });
+                    string[] parts = entry.Split(StringDecryptor.Decrypt(4711).ToCharArray());
                     ComboBoxItem item = new ComboBoxItem();
                     item.Text = parts[0];
                     item.Tag = string.Concat(parts[1], StringDecryptor.Decrypt(4711), parts[2]);
@@ -64,12 +65,12 @@ namespace App
             {
                 text = string.Concat(new string[] { text, item.Text, StringDecryptor.Decrypt(4711), item.Tag.ToString(), StringDecryptor.Decrypt(4714) });
             }
-            // This strips every trailing '*', not just the last separator.
-            text = text.TrimEnd(new char[] { '*' });
+            // This strips every trailing entry separator, not just the last one.
+            text = text.TrimEnd(StringDecryptor.Decrypt(4714).ToCharArray());
             return text;
         }
 
-        private bool BrowseForFile(TextBoxX oFileName, string cFilter = "", string cTitle = "")
+        private bool BrowseForFile(TextBoxX oFileName, string cTitle = "", string cFilter = "")
         {
             this.openFileDialog.Filter = cFilter;
             this.openFileDialog.Title = cTitle;
@@ -89,7 +90,7 @@ namespace App
             return false;
         }
 
-        private bool BrowseForFile(ref string oFileName, string cFilter = "", string cTitle = "")
+        private bool BrowseForFile(ref string oFileName, string cTitle = "", string cFilter = "")
         {
             this.openFileDialog.Filter = cFilter;
             this.openFileDialog.Title = cTitle;

@@ -4,7 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using mirabyte.Common.Gui;
+using branolix.Common.Gui;
 
 namespace App
 {
@@ -146,7 +146,7 @@ namespace App
                 }
                 // When fromPath is a prefix of toPath, no ".." is added and res starts with a
                 // separator: "C:\a" to "C:\a\c" builds "\c", which is trimmed to "c".
-                ds5 = new[] { '\\' };
+                ds5 = new[] { Path.DirectorySeparatorChar };
                 return res.TrimStart(ds5);
             }
             catch (Exception exe)
@@ -244,7 +244,7 @@ namespace App
                         ribbonControl.SelectedRibbonTabItem = firstRibbonTab;
                         return;
                     }
-                    MirabyteDialog.Show(this, StringDecryptor.Get(1168), Application.ProductName, Application.CompanyName, eTaskDialogButtons.RetryCancel, eSysIcons.Warning);
+                    TaskDialog.Show(this, StringDecryptor.Get(1168), Application.ProductName, Application.CompanyName, eTaskDialogButtons.RetryCancel, eSysIcons.Warning);
                 }
             }
             catch (Exception exe)

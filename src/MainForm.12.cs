@@ -3,7 +3,7 @@ using System.IO;
 using System.Diagnostics;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using mirabyte.Common.Gui;
+using branolix.Common.Gui;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 namespace App
@@ -426,7 +426,7 @@ namespace App
                     }
                     UpdateRecentFiles(sender, e);
                 }
-                logProcess = Process.Start("", currentFilePath);
+                logProcess = Process.Start(currentFilePath);
                 // Exited fires only when EnableRaisingEvents is true. HandleStartup then runs
                 // after the started process ends.
                 logProcess.EnableRaisingEvents = true;

@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using mirabyte.Common.Gui;
+using branolix.Common.Gui;
 
 namespace App
 {

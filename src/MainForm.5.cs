@@ -4,8 +4,8 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using mirabyte.Common;
-using mirabyte.Common.Gui;
+using branolix.Common;
+using branolix.Common.Gui;
 using App.Properties;
 
 namespace App
@@ -16,8 +16,8 @@ namespace App
 
         /// <summary>
         /// Compares the menu file's version with this application's version cut to
-        /// major.minor.build. menuFile must exist and carry a dotted numeric file version, or
-        /// reading or parsing it throws.
+        /// major.minor.build. menuFile must exist; a file without a file version, such as the
+        /// preview page, is not compared, and a version that is not dotted numeric throws.
         /// </summary>
         private void CheckFileVersion(string menuFile)
         {
@@ -27,7 +27,10 @@ namespace App
             string[] verParts;
 
             // get version of the given file
-            menuVer = new System.Version(FileVersionInfo.GetVersionInfo(menuFile).FileVersion);
+            string fileVersion = FileVersionInfo.GetVersionInfo(menuFile).FileVersion;
+            if (fileVersion == null)
+                return;
+            menuVer = new System.Version(fileVersion);
 
             // get version of this application
             appVer = Assembly.GetExecutingAssembly().GetName().Version;

@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using mirabyte.Common;
-using mirabyte.Common.Gui;
-using mirabyte.Common.OnlineFeedback;
+using branolix.Common;
+using branolix.Common.Gui;
+using branolix.Common.OnlineFeedback;
 using System.IO;
 using System.Drawing;
 
@@ -27,14 +27,14 @@ namespace App
 				// overwrite what the first one stores.
 				if (singleInstance.IsFirstInstance)
 				{
-					Properties.Settings.Default.MruEntries = mruFiles.Entries;
+					Properties.Settings.Default.MruFiles = mruFiles.Entries;
 					Properties.Settings.Default.LastVersion = Application.ProductVersion;
 					Properties.Settings.Default.RibbonExpanded = ribbonControl.Expanded;
 					Properties.Settings.Default.RecentFiles = BuildRecentFilesList();
 					// Stores pendingIndex, not the combo box's current selection;
 					// InitializeSettingsControls restores the combo box from the same field.
 					Properties.Settings.Default.MediaTypeIndex = pendingIndex;
-					Properties.Settings.Default.OverwriteFiles = overwriteCheckBox.Checked;
+					Properties.Settings.Default.Overwrite = overwriteCheckBox.Checked;
 					// FirstRun, cleared in InitializeSettingsControls, is persisted only by this
 					// Save call.
 					Properties.Settings.Default.Save();

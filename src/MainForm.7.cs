@@ -1,5 +1,5 @@
 namespace App {
-    public partial class MainForm : DevComponents.DotNetBar.RibbonForm, mirabyte.Common.Gui.ISingleInstanceForm {
+    public partial class MainForm : DevComponents.DotNetBar.RibbonForm, branolix.Common.Gui.ISingleInstanceForm {
         /// <summary>
         /// Fills the editor from the project file. Every value comes from one of two sections, and
         /// a missing key falls back to the default given in its call. On success the settings field
@@ -115,11 +115,11 @@ namespace App {
                 CheckedSetter.Invoke(autoSaveCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4154), false));
                 rulerStepValue = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4175), StringDecryptor.Get(4198));
                 rulerUnitsValue = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4205), StringDecryptor.Get(4230));
-                // The combo box choice depends on the raw value. The '%' handling runs before
+                // The combo box choice depends on the raw value. The suffix handling runs before
                 // conversion, and only in this branch.
                 if (Marker072.Invoke(rulerStepValue, StringDecryptor.Get(4237))) {
                     SingletonHolder83.Invoke(languageComboBox, languageItemFour);
-                    stepTrimChars = new char[] { '%' };
+                    stepTrimChars = StringDecryptor.Get(4237).ToCharArray();
                     rulerStepValue = StringSplitter.Invoke(rulerStepValue, stepTrimChars);
                 } else {
                     SingletonHolder83.Invoke(languageComboBox, languageItemThree);
@@ -129,7 +129,7 @@ namespace App {
                 // own items.
                 if (Marker072.Invoke(rulerUnitsValue, StringDecryptor.Get(4237))) {
                     SingletonHolder83.Invoke(unitsComboBox, languageItemTwo);
-                    unitsTrimChars = new char[] { '%' };
+                    unitsTrimChars = StringDecryptor.Get(4237).ToCharArray();
                     rulerUnitsValue = StringSplitter.Invoke(rulerUnitsValue, unitsTrimChars);
                 } else {
                     SingletonHolder83.Invoke(unitsComboBox, languageItemOne);
@@ -137,14 +137,14 @@ namespace App {
                 ServiceHolder099.Invoke(rulerUnitsInput, ServiceHolder144.Invoke(rulerUnitsValue));
                 gridValue = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4240), StringDecryptor.Get(4269));
                 // When the value equals its default, only snapToGridCheckBox is set and the grid
-                // sizes are left alone. Otherwise the value is read as "height,width". For
-                // example, "12,8" gives gridParts[0] = "12" for height and gridParts[1] = "8" for
+                // sizes are left alone. Otherwise the value is read as height, separator, width. For
+                // example, "12", separator, "8" gives gridParts[0] = "12" for height and gridParts[1] = "8" for
                 // width.
                 if (SingletonHolder61.Invoke(gridValue, StringDecryptor.Get(4269))) {
                     CheckedSetter.Invoke(snapToGridCheckBox, true);
                 } else {
                     CheckedSetter.Invoke(showGridCheckBox, true);
-                    gridSeparators = new char[] { ',' };
+                    gridSeparators = StringDecryptor.Get(4664).ToCharArray();
                     gridParts = StringSplitter2.Invoke(gridValue, gridSeparators);
                     // A missing second part or a failed conversion lands in the catch, which sets
                     // both sizes to 0.
@@ -165,7 +165,7 @@ namespace App {
                 TextSetter.Invoke(TargetFolderBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4324), string.Empty));
                 ServiceHolder082.Invoke(colorPickerButton, IntToColor((int)ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4343), ColorToInt(SentinelHolder119.Invoke()))));
                 fileOrder = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4368), string.Empty);
-                orderSeparators = new char[] { ',' };
+                orderSeparators = StringDecryptor.Get(4664).ToCharArray();
                 orderedNames = StringSplitter2.Invoke(fileOrder, orderSeparators);
                 // targetIndex is the next front slot to fill. Each listed name found is swapped
                 // into that slot, so listed items move to the front in file order and the others
@@ -205,9 +205,10 @@ namespace App {
                 // statusText is a field. Besides being stored here, it names the logo image file
                 // loaded below.
                 statusText = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4383), string.Empty);
-                // The window value is read as "height,width,y,x".
+                // The window value is read as height, width, y and x, split on the separator that
+                // TrySaveConfiguration writes.
                 windowValue = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4392), StringDecryptor.Get(4417));
-                windowSeparators = new char[] { ',' };
+                windowSeparators = StringDecryptor.Get(4664).ToCharArray();
                 windowParts = StringSplitter2.Invoke(windowValue, windowSeparators);
                 try {
                     ServiceHolder099.Invoke(heightInput, ServiceHolder144.Invoke(windowParts[0]));
@@ -226,7 +227,7 @@ namespace App {
                     try {
                         ServiceHolder132.Invoke(logoPictureBox, ServiceHolder009.Invoke(SingletonHolder84.Format(currentFolder, StringDecryptor.Get(1165), statusText)));
                     } catch {
-                        SingletonHolder44.Invoke(this, DialogTitleProvider.Invoke(), Marker094.Invoke(), SingletonHolder71.Invoke(SentinelHolder005.Invoke(), SingletonHolder84.Format(currentFolder, StringDecryptor.Get(1165), statusText)), mirabyte.Common.Gui.eTaskDialogButtons.OK, mirabyte.Common.Gui.eSysIcons.Error);
+                        SingletonHolder44.Invoke(this, DialogTitleProvider.Invoke(), Marker094.Invoke(), SingletonHolder71.Invoke(SentinelHolder005.Invoke(), SingletonHolder84.Format(currentFolder, StringDecryptor.Get(1165), statusText)), branolix.Common.Gui.eTaskDialogButtons.OK, branolix.Common.Gui.eSysIcons.Error);
                     }
                 }
                 TextSetter.Invoke(SearchBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4440), string.Empty));
@@ -244,7 +245,7 @@ namespace App {
                     try {
                         ServiceHolder132.Invoke(splashPictureBox, ServiceHolder009.Invoke(SingletonHolder84.Format(currentFolder, StringDecryptor.Get(1165), titleSuffix)));
                     } catch {
-                        SingletonHolder44.Invoke(this, DialogTitleProvider.Invoke(), Marker094.Invoke(), SingletonHolder71.Invoke(SentinelHolder005.Invoke(), SingletonHolder84.Format(currentFolder, StringDecryptor.Get(1165), titleSuffix)), mirabyte.Common.Gui.eTaskDialogButtons.OK, mirabyte.Common.Gui.eSysIcons.Error);
+                        SingletonHolder44.Invoke(this, DialogTitleProvider.Invoke(), Marker094.Invoke(), SingletonHolder71.Invoke(SentinelHolder005.Invoke(), SingletonHolder84.Format(currentFolder, StringDecryptor.Get(1165), titleSuffix)), branolix.Common.Gui.eTaskDialogButtons.OK, branolix.Common.Gui.eSysIcons.Error);
                     }
                 }
                 TextSetter.Invoke(commentTextBox, ReadSetting(StringDecryptor.Get(4584), StringDecryptor.Get(4617), string.Empty));

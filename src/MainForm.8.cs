@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using DevComponents.Editors;
 
-using mirabyte.Common.Gui;
+using branolix.Common.Gui;
 
 namespace App
 {
@@ -125,7 +125,7 @@ namespace App
 				#region Selected files
 
 				// Collects the Tag of every checked item, each followed by the separator. Trailing
-				// commas are trimmed when anything was collected. An item with a null Tag throws.
+				// separators are trimmed when anything was collected. An item with a null Tag throws.
 				string		selectedFiles = string.Empty;
 				for (int i = 0; i < FileListView.Items.Count; i++)
 				{
@@ -133,7 +133,7 @@ namespace App
 						selectedFiles = selectedFiles + FileListView.Items[i].Tag.ToString() + separator;
 				}
 				if (selectedFiles.Length > 0)
-					selectedFiles = selectedFiles.TrimEnd(new char[] { ',' });
+					selectedFiles = selectedFiles.TrimEnd(separator.ToCharArray());
 
 				WriteSetting (section, StringDecryptor.Get(4368), selectedFiles, string.Empty);
 				WriteSetting (section, StringDecryptor.Get(4383), statusText, string.Empty);
@@ -241,7 +241,7 @@ namespace App
 			{
 				// Save runs before signing, so an exception raised while signing lands here with
 				// the file already written.
-				TaskDialogHelper.Show (this, StringDecryptor.Get(1168), Strings.SaveConfigurationFailed, string.Format(Strings.SaveConfigurationFailedDetails, file, ex.Message), eTaskDialogButtons.Close, eSysIcons.Error);
+				TaskDialog.Show (this, StringDecryptor.Get(1168), Strings.SaveConfigurationFailed, string.Format(Strings.SaveConfigurationFailedDetails, file, ex.Message), eTaskDialogButtons.Close, eSysIcons.Error);
 				return	false;
 			}
 		}

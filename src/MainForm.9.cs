@@ -183,9 +183,9 @@ namespace App
                 // the edit back to this slot.
                 pendingIndex = c00341dd9f050838b293d1eed5ca33118.cb316c70aaf8e39fae8445909f08e6b67(mediaTypeComboBox);
                 string value = c0e66f93e35e42dc36e9a46b792e343a9.cb316c70aaf8e39fae8445909f08e6b67(cdeefd6687c2c13bc90e7000154cb515f.cb316c70aaf8e39fae8445909f08e6b67((DevComponents.DotNetBar.ComboBoxItem)Marker137.cb316c70aaf8e39fae8445909f08e6b67(mediaTypeComboBox)));
-                char[] separators = new char[] { '|' };
+                char[] separators = StringDecryptor.c101cf8e1dcd125923542454cc6e5a88a(4711).ToCharArray();
                 string[] parts = StringSplitter2.cb316c70aaf8e39fae8445909f08e6b67(value, separators);
-                // The stored value must split on '|' into exactly two parts; a value with no '|'
+                // The stored value must split on the separator into exactly two parts; a value without it
                 // or with more than one leaves the description and size boxes as they were and
                 // skips the license update.
                 if (parts.Length == 2)
@@ -246,7 +246,7 @@ namespace App
                 DevComponents.DotNetBar.ComboBoxItem item = Marker126.c412d4ffef4394d64e866e36c9619600f();
                 ServiceHolder096.cb316c70aaf8e39fae8445909f08e6b67(item, cd891cc09d36a553d268dacc72b796a91.cb316c70aaf8e39fae8445909f08e6b67(mediaTypeComboBox));
                 // The value is rebuilt from the two boxes for SplitItemIntoFields to split again
-                // later, so a '|' typed into either box gives more than two parts and that entry
+                // later, so a separator typed into either box gives more than two parts and that entry
                 // can no longer be loaded back into the boxes.
                 cdf155e4a3c2516a538b36a43adbd801b.cb316c70aaf8e39fae8445909f08e6b67(item, SingletonHolder84.Format(cd891cc09d36a553d268dacc72b796a91.cb316c70aaf8e39fae8445909f08e6b67(descriptionTextBox), StringDecryptor.c101cf8e1dcd125923542454cc6e5a88a(4711), cd891cc09d36a553d268dacc72b796a91.cb316c70aaf8e39fae8445909f08e6b67(sizeTextBox)));
                 // Removing and then inserting at the same index replaces the entry in place and

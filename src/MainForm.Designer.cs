@@ -5,8 +5,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using mirabyte.Common.Gui;
-using mirabyte.Common.OnlineFeedback;
+using branolix.Common.Gui;
+using branolix.Common.OnlineFeedback;
 
 namespace App {
     partial class MainForm : ISingleInstanceForm {

@@ -1,0 +1,12 @@
+using System;
+
+namespace App
+{
+    internal class ChangeEventArgs : EventArgs
+    {
+    }
+
+    internal class InstanceChangedEventArgs : EventArgs
+    {
+    }
+}
