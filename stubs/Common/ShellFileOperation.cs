@@ -44,8 +44,8 @@ namespace branolix.Common.Gui
             {
                 for (int i = 0; i < SourceFiles.Length; i++)
                 {
-                    string source = SourceFiles[i];
-                    string dest = DestFiles[i];
+                    string source = ToLocalPath(SourceFiles[i]);
+                    string dest = ToLocalPath(DestFiles[i]);
                     if (string.IsNullOrEmpty(source) || string.IsNullOrEmpty(dest))
                         return false;
                     if (File.Exists(source))
@@ -78,6 +78,12 @@ namespace branolix.Common.Gui
             {
                 return false;
             }
+        }
+
+        /// <summary>The shell takes Windows paths: their backslashes become this system's separator.</summary>
+        private static string ToLocalPath(string path)
+        {
+            return path == null ? null : path.Replace('\\', Path.DirectorySeparatorChar);
         }
 
         private static void CreateParent(string path)

@@ -47,8 +47,8 @@ namespace App.Tests
             {
                 MainForm form = Ui.Open();
                 ComboBoxEx entries = C<ComboBoxEx>(form, "mediaTypeComboBox");
-                ProjectTests.Click(form, "addLicenseButton");
-                ProjectTests.Click(form, "addLicenseButton");
+                Ui.Click(form, "addLicenseButton");
+                Ui.Click(form, "addLicenseButton");
                 Assert.Equal(2, entries.Items.Count);
                 Assert.Equal(1, entries.SelectedIndex);
                 Assert.EndsWith("2", entries.Text);
@@ -64,10 +64,10 @@ namespace App.Tests
                 Assert.Equal("key", C<TextBoxX>(form, "sizeTextBox").Text);
                 Assert.Equal(Strings.NoLicense, C<LabelItem>(form, "statusLabel").Text);
 
-                ProjectTests.Click(form, "removeLicenseButton");
+                Ui.Click(form, "removeLicenseButton");
                 Assert.Equal(1, entries.Items.Count);
                 Assert.Equal(0, entries.SelectedIndex);
-                ProjectTests.Click(form, "removeLicenseButton");
+                Ui.Click(form, "removeLicenseButton");
                 Assert.Empty(entries.Items);
                 Assert.False(C<TextBoxX>(form, "descriptionTextBox").Enabled);
                 Assert.Equal(string.Empty, C<TextBoxX>(form, "sizeTextBox").Text);
@@ -83,9 +83,9 @@ namespace App.Tests
             Ui.Run(ui =>
             {
                 MainForm form = Ui.Open();
-                ProjectTests.Click(form, "addLicenseButton");
+                Ui.Click(form, "addLicenseButton");
                 Edit(form, "first", "one");
-                ProjectTests.Click(form, "addLicenseButton");
+                Ui.Click(form, "addLicenseButton");
                 Edit(form, "second", "two");
                 C<CheckBoxX>(form, "overwriteCheckBox").Checked = true;
                 Ui.Get<branolix.Common.Gui.MruFilesManager>(form, "mruFiles").AddFile(project);
@@ -155,7 +155,7 @@ namespace App.Tests
             Ui.Run(ui =>
             {
                 MainForm form = Ui.Open();
-                ProjectTests.Click(form, "addLicenseButton");
+                Ui.Click(form, "addLicenseButton");
                 CheckBoxX tips = C<CheckBoxX>(form, "tipsCheckBox");
                 foreach (string size in new[] { string.Empty, "key" })
                 {

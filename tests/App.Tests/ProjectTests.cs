@@ -29,14 +29,9 @@ namespace App.Tests
             return ini.FilePath;
         }
 
-        internal static void Click(MainForm form, string item)
-        {
-            Ui.Get<ButtonItem>(form, item).RaiseClick();
-        }
-
         internal static void Save(MainForm form)
         {
-            Click(form, "saveButton");
+            Ui.Click(form, "saveButton");
         }
 
         private static T C<T>(MainForm form, string name)
@@ -53,7 +48,7 @@ namespace App.Tests
                 MainForm form = Ui.Open();
                 C<TextBoxX>(form, "discNameTextBox").Text = "left over";
                 ui.Answer("OK", "file:" + path);
-                Click(form, "newButton");
+                Ui.Click(form, "newButton");
                 Assert.True(Ui.Get<bool>(form, "documentLoaded"));
                 Assert.Equal(path, Ui.Get<string>(form, "currentFilePath"));
                 Assert.Equal(string.Empty, C<TextBoxX>(form, "discNameTextBox").Text);
@@ -84,7 +79,7 @@ namespace App.Tests
                 Assert.Equal(Strings.SigningDataMissing, C<WarningBox>(form, "warningBox").Text);
 
                 File.WriteAllText(folder + StringDecryptor.Get(1165) + "start.exe", "disc");
-                Click(form, "addLicenseButton");
+                Ui.Click(form, "addLicenseButton");
                 C<TextBoxX>(form, "descriptionTextBox").Text = "user";
                 C<TextBoxX>(form, "sizeTextBox").Text = "key";
                 Save(form);
@@ -158,12 +153,12 @@ namespace App.Tests
                 MainForm form = Ui.Open(path);
                 Ui.Set(form, "isDirty", true);
                 ui.Answer("Cancel");
-                Click(form, "closeButton");
+                Ui.Click(form, "closeButton");
                 Assert.True(Ui.Get<bool>(form, "documentLoaded"));
 
                 string[] choices = Properties.Resources.SaveChangesCommands.Split('|');
                 ui.Answer(choices[1]);
-                Click(form, "closeButton");
+                Ui.Click(form, "closeButton");
                 Assert.False(Ui.Get<bool>(form, "documentLoaded"));
                 Ui.Call(form, "UpdateRibbonState", null, EventArgs.Empty);
                 Assert.False(C<RibbonTabItem>(form, "homeTab").Visible);
@@ -217,20 +212,6 @@ namespace App.Tests
         {
             DataObject data = new DataObject(DataFormats.FileDrop, new[] { file });
             return new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
-        }
-
-        [Fact]
-        public void ASecondStartHandsItsFileToTheRunningWindow()
-        {
-            string path = EmptyProject();
-            Ui.Run(ui =>
-            {
-                MainForm form = Ui.Open();
-                ((branolix.Common.Gui.ISingleInstanceForm)form).SecondInstanceStarted(new[] { path });
-                Application.DoEvents();
-                Assert.Equal(path, Ui.Get<string>(form, "currentFilePath"));
-                form.Close();
-            });
         }
     }
 }

@@ -17,6 +17,7 @@ namespace App.Tests
     internal sealed class Ui : IDisposable
     {
         private readonly Queue<string> answers = new Queue<string>();
+        private readonly Dictionary<Form, DateTime> answered = new Dictionary<Form, DateTime>();
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 
         /// <summary>The texts of every dialog answered, in order.</summary>
@@ -66,9 +67,12 @@ namespace App.Tests
 
         private void AnswerOpenDialog()
         {
-            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+            // A dialog just answered may still show for a moment; a file dialog shows the same
+            // form again later.
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !(answered.ContainsKey(f) && DateTime.Now - answered[f] < TimeSpan.FromSeconds(1)));
             if (dialog == null)
                 return;
+            answered[dialog] = DateTime.Now;
             Dialogs.Add(string.Join("\n", Texts(dialog)));
             string answer = answers.Count > 0 ? answers.Dequeue() : null;
             if (answer != null && answer.StartsWith("file:"))
@@ -112,6 +116,30 @@ namespace App.Tests
             timer.Dispose();
         }
 
+        /// <summary>
+        /// Runs Program.Main and hands the main window to the scenario from its message loop once
+        /// it shows; the window closes after it. Returns what the scenario returned.
+        /// </summary>
+        public static string RunProgram(Func<MainForm, string> scenario)
+        {
+            string result = null;
+            System.Windows.Forms.Timer driver = new System.Windows.Forms.Timer();
+            driver.Interval = 200;
+            driver.Tick += delegate
+            {
+                MainForm form = Application.OpenForms.OfType<MainForm>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                driver.Stop();
+                result = scenario(form);
+                form.BeginInvoke(new MethodInvoker(form.Close));
+            };
+            driver.Start();
+            Call(typeof(Program), "Main", (object)new string[0]);
+            driver.Dispose();
+            return result;
+        }
+
         /// <summary>Builds the main window as Program does and shows it.</summary>
         public static MainForm Open(params string[] args)
         {
@@ -119,6 +147,16 @@ namespace App.Tests
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        /// <summary>Clicks the form's ribbon item or control of this field name.</summary>
+        public static void Click(object form, string name)
+        {
+            object target = Get<object>(form, name);
+            if (target is DevComponents.DotNetBar.BaseItem)
+                ((DevComponents.DotNetBar.BaseItem)target).RaiseClick();
+            else
+                Call(target, "OnClick", EventArgs.Empty);
         }
 
         public static T Get<T>(object target, string name)
