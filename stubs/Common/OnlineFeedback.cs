@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
+using branolix.Common.Gui;
 
 namespace branolix.Common.OnlineFeedback
 {
@@ -17,7 +18,7 @@ namespace branolix.Common.OnlineFeedback
         public static void ShowAbout(IWin32Window owner, string product, string version, int productId,
                                      string edition, string title)
         {
-            using (Form form = CreateForm(title))
+            using (Form form = TaskDialog.CreateForm("FeedbackDialog", title))
             {
                 int y = AddLabel(form, "infoLabel", Describe(product, version, edition, title), 12, 72);
                 AddCloseButton(form, y);
@@ -28,7 +29,7 @@ namespace branolix.Common.OnlineFeedback
         public static void ShowErrorReport(IWin32Window owner, string product, string version, int productId,
                                            string edition, string title, string errorText, string[] attachments)
         {
-            using (Form form = CreateForm(title))
+            using (Form form = TaskDialog.CreateForm("FeedbackDialog", title))
             {
                 int y = AddLabel(form, "infoLabel", Describe(product, version, edition, title), 12, 72);
                 y = AddBox(form, "errorTextBox", errorText, y, 160);
@@ -56,19 +57,6 @@ namespace branolix.Common.OnlineFeedback
         private static string Describe(string product, string version, string edition, string title)
         {
             return title + "\r\n" + product + "\r\nVersion " + version + "\r\nEdition " + edition;
-        }
-
-        private static Form CreateForm(string title)
-        {
-            Form form = new Form();
-            form.Name = "FeedbackDialog";
-            form.Text = title ?? string.Empty;
-            form.FormBorderStyle = FormBorderStyle.FixedDialog;
-            form.MinimizeBox = false;
-            form.MaximizeBox = false;
-            form.ShowInTaskbar = false;
-            form.StartPosition = FormStartPosition.CenterParent;
-            return form;
         }
 
         private static int AddLabel(Form form, string name, string text, int y, int height)
@@ -140,7 +128,9 @@ namespace branolix.Common.OnlineFeedback
             html.Append("<p>This page stands in for the maker's online start page, which is not part of this build.</p>");
             html.Append("</body></html>");
             browser.DocumentText = html.ToString();
-            return true;
+            // The server's answer says whether it has news that the start tab should show; the
+            // stand-in has none.
+            return false;
         }
 
         private static string Encode(string text)

@@ -53,36 +53,8 @@ namespace branolix.Common.Gui
     {
         public static void Show()
         {
-            using (Form form = new Form())
-            {
-                form.Name = "AboutDialog";
-                form.Text = "About " + Application.ProductName;
-                form.FormBorderStyle = FormBorderStyle.FixedDialog;
-                form.MinimizeBox = false;
-                form.MaximizeBox = false;
-                form.ShowInTaskbar = false;
-                form.StartPosition = FormStartPosition.CenterParent;
-                form.ClientSize = new Size(340, 130);
-
-                Label label = new Label();
-                label.Name = "infoLabel";
-                label.UseMnemonic = false;
-                label.Bounds = new Rectangle(12, 12, 316, 72);
-                label.Text = Application.ProductName + "\r\nVersion " + Application.ProductVersion
-                             + "\r\n" + Application.CompanyName;
-                form.Controls.Add(label);
-
-                Button ok = new Button();
-                ok.Name = "okButton";
-                ok.Text = "OK";
-                ok.DialogResult = DialogResult.OK;
-                ok.Bounds = new Rectangle(248, 94, 80, 26);
-                form.Controls.Add(ok);
-                form.AcceptButton = ok;
-                form.CancelButton = ok;
-
-                form.ShowDialog();
-            }
+            branolix.Common.OnlineFeedback.FeedbackDialog.ShowAbout(null, Application.ProductName, Application.ProductVersion, 0,
+                ProductInfo.GetEdition(false), "About " + Application.ProductName);
         }
     }
 }

@@ -63,7 +63,7 @@ namespace branolix.Common.Gui
             if (row.Count == 0)
                 AddButton(row, eTaskDialogButtons.OK, eTaskDialogButtons.OK, "OK", DialogResult.OK);
 
-            using (Form form = CreateForm(title))
+            using (Form form = CreateForm("TaskDialog", title))
             {
                 int y = AddTexts(form, instruction, content, expandedInfo, mainIcon);
                 CheckBox verification = AddVerification(form, verificationText, ref y);
@@ -115,7 +115,7 @@ namespace branolix.Common.Gui
                 choices.Add("OK");
 
             int chosen = -1;
-            using (Form form = CreateForm(title))
+            using (Form form = CreateForm("TaskDialog", title))
             {
                 int y = AddTexts(form, instruction, content, expandedInfo, mainIcon);
                 for (int i = 0; i < choices.Count; i++)
@@ -155,10 +155,10 @@ namespace branolix.Common.Gui
             return chosen;
         }
 
-        private static Form CreateForm(string title)
+        internal static Form CreateForm(string name, string title)
         {
             Form form = new Form();
-            form.Name = "TaskDialog";
+            form.Name = name;
             form.Text = title ?? string.Empty;
             form.FormBorderStyle = FormBorderStyle.FixedDialog;
             form.MinimizeBox = false;

@@ -193,6 +193,25 @@ namespace App.Tests
         }
 
         [Fact]
+        public void AProjectOpensFromTheOpenDialogAndWhenDropped()
+        {
+            string chosen = EmptyProject();
+            string dropped = EmptyProject();
+            Ui.Run(ui =>
+            {
+                MainForm form = Ui.Open();
+                ui.Answer("file:" + chosen);
+                Ui.Click(form, "openButton");
+                Assert.Equal(chosen, Ui.Get<string>(form, "currentFilePath"));
+                Assert.Equal(chosen, Ui.Get<branolix.Common.Gui.MruFilesManager>(form, "mruFiles").Entries[0]);
+
+                Ui.Call(form, "HandleDragDrop", form, Drop(dropped));
+                Assert.Equal(dropped, Ui.Get<string>(form, "currentFilePath"));
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void OnlyTheCheckedFileNameIsAcceptedWhenDropped()
         {
             Ui.Run(ui =>
