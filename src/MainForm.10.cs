@@ -43,9 +43,9 @@ namespace App
             {
                 // Entries and fields are split on the separators that BuildRecentFilesList writes.
                 // Every entry needs at least three fields, or parts[2] throws. "a|b|c*d|e|f", with
-                // '|' for the field separator and '*' for the entry separator, gives two items, tagged b+sep+c and
-                // e+sep+f, where sep is the same separator BuildRecentFilesList writes between
-                // text and tag. Fields past the third are dropped.
+                // '|' for the field separator and '*' for the entry separator, gives two items,
+                // tagged b+sep+c and e+sep+f, where sep is the same separator BuildRecentFilesList
+                // writes between text and tag. Fields past the third are dropped.
                 string[] entries = sEntries.Split(StringDecryptor.Decrypt(4714).ToCharArray());
                 foreach (string entry in entries)
                 {

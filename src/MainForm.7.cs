@@ -137,9 +137,9 @@ namespace App {
                 ServiceHolder099.Invoke(rulerUnitsInput, ServiceHolder144.Invoke(rulerUnitsValue));
                 gridValue = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4240), StringDecryptor.Get(4269));
                 // When the value equals its default, only snapToGridCheckBox is set and the grid
-                // sizes are left alone. Otherwise the value is read as height, separator, width. For
-                // example, "12", separator, "8" gives gridParts[0] = "12" for height and gridParts[1] = "8" for
-                // width.
+                // sizes are left alone. Otherwise the value is read as height, separator, width.
+                // For example, "12", separator, "8" gives gridParts[0] = "12" for height and
+                // gridParts[1] = "8" for width.
                 if (SingletonHolder61.Invoke(gridValue, StringDecryptor.Get(4269))) {
                     CheckedSetter.Invoke(snapToGridCheckBox, true);
                 } else {

@@ -55,6 +55,16 @@ namespace DevComponents.DotNetBar
             header.WrapContents = false;
             header.Bounds = new Rectangle(0, 0, Width, HeaderHeight);
             titleLabel = new Label { AutoSize = true, Margin = new Padding(16, 6, 3, 3) };
+            // The header row's menu minimizes or maximizes the ribbon, with the SystemText texts.
+            ToolStripMenuItem toggle = new ToolStripMenuItem();
+            toggle.Click += delegate { Expanded = !Expanded; };
+            header.ContextMenuStrip = new ContextMenuStrip();
+            header.ContextMenuStrip.Items.Add(toggle);
+            header.ContextMenuStrip.Opening += delegate
+            {
+                string text = expanded ? systemText.MinimizeRibbonText : systemText.MaximizeRibbonText;
+                toggle.Text = string.IsNullOrEmpty(text) ? (expanded ? "Minimize the ribbon" : "Maximize the ribbon") : text;
+            };
             Controls.Add(header);
             items.Changed += OnItemsChanged;
             quickToolbarItems.Changed += OnItemsChanged;

@@ -37,6 +37,7 @@ namespace App.Tests
             Properties.Settings.Default.MediaTypeIndex = -1;
             Properties.Settings.Default.MruFiles = null;
             Properties.Settings.Default.Overwrite = false;
+            Properties.Settings.Default.RibbonExpanded = true;
         }
 
         [Fact]
@@ -88,6 +89,7 @@ namespace App.Tests
                 Ui.Click(form, "addLicenseButton");
                 Edit(form, "second", "two");
                 C<CheckBoxX>(form, "overwriteCheckBox").Checked = true;
+                C<RibbonControl>(form, "ribbonControl").Expanded = false;
                 Ui.Get<branolix.Common.Gui.MruFilesManager>(form, "mruFiles").AddFile(project);
                 string[] texts = C<ComboBoxEx>(form, "mediaTypeComboBox").Items.Cast<ComboBoxItem>().Select(i => i.Text).ToArray();
                 form.Close();
@@ -99,6 +101,7 @@ namespace App.Tests
                 Assert.Equal(1, entries.SelectedIndex);
                 Assert.Equal("second", C<TextBoxX>(again, "descriptionTextBox").Text);
                 Assert.True(C<CheckBoxX>(again, "overwriteCheckBox").Checked);
+                Assert.False(C<RibbonControl>(again, "ribbonControl").Expanded);
                 Assert.Equal(project, Ui.Get<branolix.Common.Gui.MruFilesManager>(again, "mruFiles").Entries[0]);
                 again.Close();
             });

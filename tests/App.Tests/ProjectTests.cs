@@ -47,8 +47,11 @@ namespace App.Tests
             {
                 MainForm form = Ui.Open();
                 C<TextBoxX>(form, "discNameTextBox").Text = "left over";
+                Properties.Settings.Default.FirstRun = true;
                 ui.Answer("OK", "file:" + path);
                 Ui.Click(form, "newButton");
+                Assert.Equal(Strings.FirstRunWarning, C<WarningBox>(form, "warningBox").Text);
+                Assert.False(Properties.Settings.Default.FirstRun);
                 Assert.True(Ui.Get<bool>(form, "documentLoaded"));
                 Assert.Equal(path, Ui.Get<string>(form, "currentFilePath"));
                 Assert.Equal(string.Empty, C<TextBoxX>(form, "discNameTextBox").Text);
