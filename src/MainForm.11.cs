@@ -51,6 +51,9 @@ namespace App
                     listView.Items[g - 1].Tag = listView.Items[g].Tag;
                     listView.Items[g].Selected = e;
                     listView.Items[g].Tag = f;
+                    e = listView.Items[g - 1].Checked;
+                    listView.Items[g - 1].Checked = listView.Items[g].Checked;
+                    listView.Items[g].Checked = e;
                     // Focus goes to the neighbour's index, which now holds the moved entry.
                     listView.Items[g - 1].Focused = true;
                     listView.Sort();
@@ -77,6 +80,9 @@ namespace App
                 listView.Items[g + 1].Tag = listView.Items[g].Tag;
                 listView.Items[g].Selected = e;
                 listView.Items[g].Tag = f;
+                e = listView.Items[g + 1].Checked;
+                listView.Items[g + 1].Checked = listView.Items[g].Checked;
+                listView.Items[g].Checked = e;
                 listView.Items[g + 1].Focused = true;
                 listView.Sort();
                 listView.Focus();
@@ -126,8 +132,8 @@ namespace App
                     };
                 }
                 // With no shared first segment, such as a different drive, the absolute toPath is
-                // returned unchanged.
-                if (me == 0)
+                // returned unchanged; so is an empty toPath.
+                if (me == 0 || toPath.Length == 0)
                 {
                     return toPath;
                 };

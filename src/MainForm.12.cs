@@ -29,12 +29,12 @@ namespace App
                     Arguments = new string[5];
                     Arguments[0] = "\"";
                     Arguments[1] = currentFolder;
-                    Arguments[2] = "\"";
+                    Arguments[2] = "\" \"";
                     Arguments[3] = LogBox.Text;
                     Arguments[4] = "\"";
-                    // Five pieces are joined with no separator: quote, project folder, quote, log
-                    // box text, quote. The quotes keep a folder path with spaces as one argument.
-                    // For example, folder C:\My Disc and log text out give "C:\My Disc"out".
+                    // Five pieces are joined with no separator: quote, project folder, quote space
+                    // quote, log box text, quote. That gives two quoted arguments, folder and log:
+                    // folder C:\My Disc and log text out give "C:\My Disc" "out".
                     startInfo.Arguments = string.Concat(Arguments);
                     if (!objNewProcess.Start())
                     {
@@ -426,7 +426,7 @@ namespace App
                     }
                     UpdateRecentFiles(sender, e);
                 }
-                logProcess = Process.Start(currentFilePath);
+                logProcess = ShellHelper.Open(currentFilePath);
                 // Exited fires only when EnableRaisingEvents is true. HandleStartup then runs
                 // after the started process ends.
                 logProcess.EnableRaisingEvents = true;

@@ -235,10 +235,8 @@ namespace App
       if (File.Exists(Path.Combine(currentFolder, "_Preview.htm")))
       {
         CheckFileVersion(Path.Combine(currentFolder, "_Preview.htm"));
-        newp = new Process();
-        // With the default shell execute, the .htm file opens in its associated program.
-        newp.StartInfo.FileName = Path.Combine(currentFolder, "_Preview.htm");
-        newp.Start();
+        // The system's handler opens the .htm file in its associated program.
+        newp = ShellHelper.Open(Path.Combine(currentFolder, "_Preview.htm"));
         return;
       }
 
@@ -249,9 +247,7 @@ namespace App
         CopyFiles(sender, e);
         if (File.Exists(Path.Combine(currentFolder, "_Preview.htm")))
         {
-          newp = new Process();
-          newp.StartInfo.FileName = Path.Combine(currentFolder, "_Preview.htm");
-          newp.Start();
+          newp = ShellHelper.Open(Path.Combine(currentFolder, "_Preview.htm"));
         }
       }
     }

@@ -56,7 +56,8 @@ namespace App
         }
 
         /// <summary>
-        /// Copies the Templates\new folder from the program folder into the current project folder.
+        /// Copies the files of the Templates\new folder in the program folder straight into the
+        /// current project folder, where Preview looks for them.
         /// Extra folders are added only when FilterBox is not empty and overwriteCheckBox is
         /// checked.
         /// </summary>
@@ -74,7 +75,7 @@ namespace App
                 objHandle = new ShellFileOperation();
 
                 arrSrc = new string[] { Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Templates\\new") };
-                arrDest = new string[] { Path.Combine(currentFolder, "Templates\\new") };
+                arrDest = new string[] { currentFolder };
                 if (FilterBox.Text != string.Empty)
                 {
                     if (overwriteCheckBox.Checked)

@@ -35,6 +35,8 @@ namespace App
 					// InitializeSettingsControls restores the combo box from the same field.
 					Properties.Settings.Default.MediaTypeIndex = pendingIndex;
 					Properties.Settings.Default.Overwrite = overwriteCheckBox.Checked;
+					Properties.Settings.Default.Style = StyleManager.Style;
+					Properties.Settings.Default.QatLayout = ribbonControl.QatLayout;
 					// FirstRun, cleared in InitializeSettingsControls, is persisted only by this
 					// Save call.
 					Properties.Settings.Default.Save();
@@ -263,6 +265,7 @@ namespace App
 				volumeLabelTextBox.Text = Strings.DefaultVolumeLabel;
 				volumeNameTextBox.Text = String.Empty;
 				volumeNameTextBox.Enabled = false;
+				overwriteCheckBox2.Checked = false;
 				// Uses the same field that SaveSettingsOnClose stores.
 				mediaTypeComboBox.SelectedIndex = pendingIndex;
 				folderTextBox.Text = String.Empty;

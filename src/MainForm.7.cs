@@ -193,6 +193,12 @@ namespace App {
                                     KeySetter.Invoke(Marker002.Invoke(ServiceHolder104.Invoke(FileListView), itemIndex), KeyTextGetter.Invoke(DefaultHolder071.Invoke(Marker002.Invoke(ServiceHolder104.Invoke(FileListView), targetIndex))));
                                     Marker019.Invoke(Marker002.Invoke(ServiceHolder104.Invoke(FileListView), targetIndex), swapText);
                                     KeySetter.Invoke(Marker002.Invoke(ServiceHolder104.Invoke(FileListView), targetIndex), swapKey);
+                                    // The row's other cells, such as the description, move with it.
+                                    for (int cell = 1; cell < FileListView.Items[itemIndex].SubItems.Count; cell++) {
+                                        swapText = FileListView.Items[itemIndex].SubItems[cell].Text;
+                                        FileListView.Items[itemIndex].SubItems[cell].Text = FileListView.Items[targetIndex].SubItems[cell].Text;
+                                        FileListView.Items[targetIndex].SubItems[cell].Text = swapText;
+                                    }
                                     ServiceHolder124.Invoke(Marker002.Invoke(ServiceHolder104.Invoke(FileListView), targetIndex), true);
                                     targetIndex++;
                                 }

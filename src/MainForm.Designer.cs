@@ -95,7 +95,7 @@ namespace App {
         }
 
         private void OnOpenInExternalBrowser(object sender, EventArgs e) {
-            Process.Start(currentFolder);
+            ShellHelper.Open(currentFolder);
         }
 
         private void OnCheckPrerequisites(object sender, EventArgs e) {

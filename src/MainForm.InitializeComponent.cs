@@ -809,36 +809,42 @@ namespace App
             // blueStyleButton
             // 
             this.blueStyleButton.Name = "blueStyleButton";
+            this.blueStyleButton.OptionGroup = "style";
             this.blueStyleButton.Text = "Windows 7";
             this.blueStyleButton.Click += new System.EventHandler(this.ApplyStyleSeven);
             // 
             // copyButton
             // 
             this.copyButton.Name = "copyButton";
+            this.copyButton.OptionGroup = "style";
             this.copyButton.Text = "Office 2010 Blue";
             this.copyButton.Click += new System.EventHandler(this.ApplyStyleFive);
             // 
             // blackStyleButton
             // 
             this.blackStyleButton.Name = "blackStyleButton";
+            this.blackStyleButton.OptionGroup = "style";
             this.blackStyleButton.Text = "Office 2010 Silver";
             this.blackStyleButton.Click += new System.EventHandler(this.ApplyStyleFour);
             // 
             // findButton
             // 
             this.findButton.Name = "findButton";
+            this.findButton.OptionGroup = "style";
             this.findButton.Text = "Office 2010 Black";
             this.findButton.Click += new System.EventHandler(this.ApplyStyleSix);
             // 
             // exitMenuItem
             // 
             this.exitMenuItem.Name = "exitMenuItem";
+            this.exitMenuItem.OptionGroup = "style";
             this.exitMenuItem.Text = "Visual Studio 2010";
             this.exitMenuItem.Click += new System.EventHandler(this.OnApplyBlueStyle);
             // 
             // exitButton2
             // 
             this.exitButton2.Name = "exitButton2";
+            this.exitButton2.OptionGroup = "style";
             this.exitButton2.Text = "Metro";
             this.exitButton2.Click += new System.EventHandler(this.OnApplySilverStyle);
             // 

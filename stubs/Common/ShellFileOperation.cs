@@ -31,9 +31,10 @@ namespace branolix.Common.Gui
 
         /// <summary>
         /// Copies each source file or folder to the destination at the same index. Files overwrite
-        /// existing targets (a file copied onto an existing folder lands inside it); folders are
-        /// copied with their contents, merging into an existing target folder; missing parent
-        /// folders are created. False when a source is missing or a copy fails.
+        /// existing targets (a file copied onto an existing folder lands inside it); a folder's
+        /// contents are copied into the target folder, also into an existing one, where the
+        /// shell would put the folder itself inside it; missing parent folders are created. False
+        /// when a source is missing or a copy fails.
         /// </summary>
         public bool DoOperation()
         {
@@ -106,12 +107,13 @@ namespace branolix.Common.Gui
     /// <summary>Hands a path or link to the system's handler.</summary>
     public static class ShellHelper
     {
-        public static void Open(string pathOrLink)
+        /// <summary>
+        /// Starts xdg-open with the path or link as its one argument (Mono's shell execute does not
+        /// fall back to it) and gives back the started process.
+        /// </summary>
+        public static Process Open(string pathOrLink)
         {
-            // Under Mono, shell execute hands the path or link to xdg-open.
-            using (Process.Start(new ProcessStartInfo(pathOrLink) { UseShellExecute = true }))
-            {
-            }
+            return Process.Start(new ProcessStartInfo("xdg-open", "\"" + pathOrLink + "\"") { UseShellExecute = false });
         }
     }
 }

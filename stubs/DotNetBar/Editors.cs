@@ -43,7 +43,7 @@ namespace DevComponents.Editors
 
         internal NumericBox(Control owner, int decimals, decimal minimum, decimal maximum, EventHandler changed)
         {
-            Box = new NumericUpDown();
+            Box = new CommittingUpDown();
             Box.DecimalPlaces = decimals;
             Box.Minimum = minimum;
             Box.Maximum = maximum;
@@ -51,6 +51,19 @@ namespace DevComponents.Editors
             Box.Dock = DockStyle.Fill;
             Box.ValueChanged += changed;
             owner.Controls.Add(Box);
+        }
+
+        /// <summary>
+        /// Takes the typed text as its value whenever focus leaves it; Mono's own box does not when
+        /// focus goes straight into another number box.
+        /// </summary>
+        private sealed class CommittingUpDown : NumericUpDown
+        {
+            protected override void OnLeave(EventArgs e)
+            {
+                ValidateEditText();
+                base.OnLeave(e);
+            }
         }
 
         /// <summary>Sets the value, widening the range when the value lies outside it.</summary>

@@ -133,6 +133,17 @@ namespace DevComponents.DotNetBar
 
         private void OnItemChanged(BaseItem item)
         {
+            // A button checked in an option group unchecks the others of that group here.
+            ButtonItem button = item as ButtonItem;
+            if (button != null && button.Checked && !string.IsNullOrEmpty(button.OptionGroup))
+            {
+                foreach (BaseItem other in this)
+                {
+                    ButtonItem otherButton = other as ButtonItem;
+                    if (otherButton != null && otherButton != button && otherButton.OptionGroup == button.OptionGroup)
+                        otherButton.Checked = false;
+                }
+            }
             Raise(item);
         }
 
@@ -172,6 +183,9 @@ namespace DevComponents.DotNetBar
         }
 
         public event EventHandler CheckedChanged;
+
+        /// <summary>The buttons of one container that share this name are checked one at a time.</summary>
+        public string OptionGroup { get; set; }
 
         /// <summary>The drop-down entries; built into a menu when the button is clicked.</summary>
         public BaseItemCollection SubItems

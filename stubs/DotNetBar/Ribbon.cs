@@ -159,6 +159,17 @@ namespace DevComponents.DotNetBar
             }
         }
 
+        /// <summary>While collapsed, a height set is kept for expanding and the header row's holds.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (!expanded && height != HeaderHeight)
+            {
+                expandedHeight = height;
+                height = HeaderHeight;
+            }
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);

@@ -31,13 +31,20 @@ namespace App.Tests
             Ui.Call(C<ButtonX>(form, "SubmitButton"), "OnClick", EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Settings are set in memory only; with UpgradeRequired cleared, the first window's load
+        /// does not reload them from a fresh user.config.
+        /// </summary>
         private static void ClearSettings()
         {
+            Properties.Settings.Default.UpgradeRequired = false;
             Properties.Settings.Default.RecentFiles = string.Empty;
             Properties.Settings.Default.MediaTypeIndex = -1;
             Properties.Settings.Default.MruFiles = null;
             Properties.Settings.Default.Overwrite = false;
             Properties.Settings.Default.RibbonExpanded = true;
+            Properties.Settings.Default.Style = eStyle.Office2010Blue;
+            Properties.Settings.Default.QatLayout = string.Empty;
         }
 
         [Fact]
@@ -89,7 +96,11 @@ namespace App.Tests
                 Ui.Click(form, "addLicenseButton");
                 Edit(form, "second", "two");
                 C<CheckBoxX>(form, "overwriteCheckBox").Checked = true;
-                C<RibbonControl>(form, "ribbonControl").Expanded = false;
+                RibbonControl ribbon = C<RibbonControl>(form, "ribbonControl");
+                int height = ribbon.Height;
+                ribbon.Expanded = false;
+                ribbon.QatLayout = "layout";
+                Ui.Click(form, "exitButton2");
                 Ui.Get<branolix.Common.Gui.MruFilesManager>(form, "mruFiles").AddFile(project);
                 string[] texts = C<ComboBoxEx>(form, "mediaTypeComboBox").Items.Cast<ComboBoxItem>().Select(i => i.Text).ToArray();
                 form.Close();
@@ -101,7 +112,14 @@ namespace App.Tests
                 Assert.Equal(1, entries.SelectedIndex);
                 Assert.Equal("second", C<TextBoxX>(again, "descriptionTextBox").Text);
                 Assert.True(C<CheckBoxX>(again, "overwriteCheckBox").Checked);
-                Assert.False(C<RibbonControl>(again, "ribbonControl").Expanded);
+                RibbonControl collapsed = C<RibbonControl>(again, "ribbonControl");
+                Assert.False(collapsed.Expanded);
+                Assert.True(collapsed.Height < height);
+                Ui.Get<System.Windows.Forms.Control>(collapsed, "header").ContextMenuStrip.Items[0].PerformClick();
+                Assert.Equal(height, collapsed.Height);
+                Assert.Equal("layout", collapsed.QatLayout);
+                Assert.Equal(eStyle.Metro, StyleManager.Style);
+                Assert.True(C<ButtonItem>(again, "exitButton2").Checked);
                 Assert.Equal(project, Ui.Get<branolix.Common.Gui.MruFilesManager>(again, "mruFiles").Entries[0]);
                 again.Close();
             });
@@ -115,6 +133,7 @@ namespace App.Tests
             IniFile ini = new IniFile(project);
             ini.SetValue(StringDecryptor.Get(3282), StringDecryptor.Get(3305), "start.exe", false);
             ini.Save();
+            ClearSettings();
             Properties.Settings.Default.RecentFiles = "Licence" + Field + "user" + Field + "key";
             Properties.Settings.Default.MediaTypeIndex = 0;
             string sign = StringDecryptor.Decrypt(18571);

@@ -140,6 +140,7 @@ namespace App.Tests
                 Assert.Equal(new[] { 300, 400, 20, 30 }, new[] { C<IntegerInput>(again, "heightInput").Value, C<IntegerInput>(again, "widthInput").Value, C<IntegerInput>(again, "yPositionInput").Value, C<IntegerInput>(again, "xPositionInput").Value });
                 ListViewEx reread = C<ListViewEx>(again, "FileListView");
                 Assert.Equal(new object[] { files.Items[1].Tag, files.Items[2].Tag }, new[] { reread.Items[0].Tag, reread.Items[1].Tag });
+                Assert.Equal(new[] { files.Items[1].SubItems[1].Text, files.Items[2].SubItems[1].Text }, new[] { reread.Items[0].SubItems[1].Text, reread.Items[1].SubItems[1].Text });
                 Assert.True(reread.Items[0].Checked && reread.Items[1].Checked && !reread.Items[2].Checked);
                 Assert.Equal(colour.ToArgb(), C<ColorPickerButton>(again, "colorPickerButton").SelectedColor.ToArgb());
                 Assert.False(Ui.Get<bool>(again, "isDirty"));
@@ -200,6 +201,12 @@ namespace App.Tests
         {
             string chosen = EmptyProject();
             string dropped = EmptyProject();
+            foreach (string project in new[] { chosen, dropped })
+            {
+                IniFile ini = new IniFile(project);
+                ini.SetValue(StringDecryptor.Get(3282), StringDecryptor.Get(3392), "NAME", false);
+                ini.Save();
+            }
             Ui.Run(ui =>
             {
                 MainForm form = Ui.Open();
@@ -210,6 +217,7 @@ namespace App.Tests
 
                 Ui.Call(form, "HandleDragDrop", form, Drop(dropped));
                 Assert.Equal(dropped, Ui.Get<string>(form, "currentFilePath"));
+                Assert.True(C<CheckBoxX>(form, "overwriteCheckBox2").Checked && C<TextBoxX>(form, "volumeNameTextBox").Enabled);
                 form.Close();
             });
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
@@ -69,6 +70,7 @@ namespace App.Tests
                     object form = FormatterServices.GetUninitializedObject(typeof(MainForm));
 
                     list.Items[0].Selected = true;
+                    list.Items[0].Checked = true;
                     Ui.Call(form, "MoveSelectedItem", list, true);
                     Assert.Equal("abc", Order(list));
 
@@ -77,6 +79,10 @@ namespace App.Tests
                     Assert.Equal("a1", list.Items[1].SubItems[1].Text);
                     Assert.Equal("a", list.Items[1].Tag);
                     Assert.True(list.Items[1].Selected);
+                    Assert.Equal(new[] { false, true, false }, list.Items.Cast<ListViewItem>().Select(i => i.Checked));
+                    Ui.Call(form, "MoveSelectedItem", list, true);
+                    Assert.Equal(new[] { true, false, false }, list.Items.Cast<ListViewItem>().Select(i => i.Checked));
+                    Ui.Call(form, "MoveSelectedItem", list, false);
 
                     list.Items[1].Selected = false;
                     list.Items[2].Selected = true;

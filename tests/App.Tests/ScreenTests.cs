@@ -59,6 +59,9 @@ namespace App.Tests
             Ui.Run(ui =>
             {
                 MainForm form = Ui.Open(project);
+                ui.Answer("Cancel");
+                Ui.Click(form, "folderBrowseButton");
+                Assert.Equal(string.Empty, C<TextBoxX>(form, "folderTextBox").Text);
                 ui.Answer("file:" + picked);
                 Ui.Click(form, "folderBrowseButton");
                 Assert.Equal(Path.Combine("pictures", "title.txt"), C<TextBoxX>(form, "folderTextBox").Text);
@@ -103,11 +106,31 @@ namespace App.Tests
                 {
                     Ui.Click(form, styles[i, 0]);
                     Assert.Equal(styles[i, 1], StyleManager.Style.ToString());
-                    Assert.True(C<ButtonItem>(form, styles[i, 0]).Checked);
+                    for (int j = 0; j < styles.GetLength(0); j++)
+                        Assert.Equal(i == j, C<ButtonItem>(form, styles[j, 0]).Checked);
                     Assert.Equal(styles[i, 1] != "Metro", caption.Style.BackgroundImage != null);
                 }
                 Assert.All(C<RibbonControl>(form, "ribbonControl").Items.OfType<RibbonTabItem>(), tab => Assert.Equal(tab.Text.ToUpper(), tab.Text));
                 Assert.Equal(C<StyleManager>(form, "styleManager").MetroColorParameters.BaseColor, caption.Style.BackColor.Color);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void ANumberTypedIsKeptWhenFocusGoesStraightToTheNextNumberBox()
+        {
+            Ui.Run(ui =>
+            {
+                MainForm form = Ui.Open(ProjectTests.EmptyProject());
+                Ui.Click(form, "layoutButton");
+                C<CheckBoxX>(form, "showGridCheckBox").Checked = true;
+                form.Activate();
+                Control width = C<IntegerInput>(form, "gridWidthInput").Controls[0];
+                width.Focus();
+                width.Controls[1].Text = "8";
+                C<IntegerInput>(form, "gridHeightInput").Controls[0].Focus();
+                Application.DoEvents();
+                Assert.Equal(8, C<IntegerInput>(form, "gridWidthInput").Value);
                 form.Close();
             });
         }

@@ -190,6 +190,45 @@ namespace App.Tests
             }
         }
 
+        /// <summary>
+        /// Puts a logging xdg-open first on PATH, standing for the desktop's handler, and gives
+        /// back the file that it writes each path or link to. In a project file handed to it,
+        /// it changes "before" to "after", as an editor would.
+        /// </summary>
+        public static string Handler()
+        {
+            string folder = NewFolder();
+            Script(Path.Combine(folder, "xdg-open"), "echo \"$1\" >> \"$(dirname \"$0\")/log\"\ncase \"$1\" in *.ini) sed -i s/before/after/ \"$1\";; esac");
+            Environment.SetEnvironmentVariable("PATH", folder + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            return Path.Combine(folder, "log");
+        }
+
+        /// <summary>Writes an executable shell script.</summary>
+        public static void Script(string path, string body)
+        {
+            File.WriteAllText(path, "#!/bin/sh\n" + body + "\n");
+            using (System.Diagnostics.Process chmod = System.Diagnostics.Process.Start("chmod", "+x \"" + path + "\""))
+                chmod.WaitForExit();
+        }
+
+        /// <summary>The lines of a file that another process writes, once it has some.</summary>
+        public static string[] Lines(string path)
+        {
+            WaitFor(() => File.Exists(path) && new FileInfo(path).Length > 0);
+            return File.Exists(path) ? File.ReadAllLines(path) : new string[0];
+        }
+
+        /// <summary>Runs the message loop until the condition holds, for at most 20 seconds.</summary>
+        public static void WaitFor(Func<bool> condition)
+        {
+            DateTime until = DateTime.Now.AddSeconds(20);
+            while (!condition() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
         /// <summary>A new empty folder under the temp folder.</summary>
         public static string NewFolder()
         {
