@@ -117,13 +117,13 @@ namespace App
 							index = 0;
 							
 							for (; index < partList.Length; index++) 
-							{ part = partList[index];
+							{ part = SingletonHolder23.Invoke(partList[index], StringDecryptor.Decrypt(362), string.Empty);
 								
-								// The membership test uses the part as split, before the fixed
-								// text is removed from the stored value.
+								// The fixed text is removed first, so the membership test compares
+								// the part with the stored values in the same form.
 								if (!SingletonHolder09.Invoke(selectedItems, part)) 
 								{
-									DefaultHolder011.Invoke(selectedItems, SingletonHolder23.Invoke(part, StringDecryptor.Decrypt(362), string.Empty));
+									DefaultHolder011.Invoke(selectedItems, part);
 								}
 							}
 						}

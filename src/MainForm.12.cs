@@ -42,6 +42,7 @@ namespace App
                         DialogResult NoResult = this.ShowTaskDialog("Compilieren", "An error had occured.", "" + Result.ToString(), eTaskDialogButtons.OK, eSysIcons.Error);
                         return;
                     }
+                    objNewProcess.Dispose();
                 }
                 else
                 {
@@ -158,6 +159,7 @@ namespace App
                     // would do. This holds even when a comparison throws.
                     iEnum.Dispose();
                 }
+                selectDialog.Dispose();
                 trimChars = new char[1];
                 trimChars[0] = ',';
                 // TrimEnd removes every trailing comma, so a picked name that itself ends in a
@@ -233,6 +235,7 @@ namespace App
                 {
                     iEnum.Dispose();
                 }
+                selectDialog.Dispose();
                 trimChars = new char[1];
                 trimChars[0] = ',';
                 myValues = myValues.TrimEnd(trimChars);

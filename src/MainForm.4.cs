@@ -81,12 +81,12 @@ namespace App
     /// </summary>
     private bool ConfirmDiscardChanges()
     {
-      // Command 0 saves before going on, 1 discards the changes, and any other result cancels.
+      // Command 0 saves and goes on only when the save succeeds, 1 discards the changes, and any
+      // other result cancels.
       int Button = TaskDialog.ShowCommandBox(this, "CONFIRM_NEW_AND_CLOSE", Properties.Resources.SaveChangesInstruction, Properties.Resources.SaveChangesContent, String.Empty, String.Empty, String.Empty, Properties.Resources.SaveChangesCommands, true, eSysIcons.Question, eSysIcons.Question);
       if (Button == 0) // Yes
       {
-        TrySaveConfiguration(currentFilePath);
-        return true;
+        return TrySaveConfiguration(currentFilePath);
       }
       else if (Button == 1) // No
       {

@@ -215,14 +215,16 @@ namespace App
 
         private void HandleNameBoxLeave(object sender, EventArgs e)
         {
-            bool dummy = BrowseForFile(discPathTextBox, Resources.DiscPathDialogTitle, Resources.DiscPathDialogFilter);
+            if (!BrowseForFile(discPathTextBox, Resources.DiscPathDialogTitle, Resources.DiscPathDialogFilter))
+                return;
             discPathTextBox.Text = ValidateFilePath(discPathTextBox.Text);
             isDirty = true;
         }
 
         private void HandleVersionBoxLeave(object sender, EventArgs e)
         {
-            bool dummy = BrowseForFile(discNameTextBox, Resources.FileDialogTitle, Resources.FileDialogFilter);
+            if (!BrowseForFile(discNameTextBox, Resources.FileDialogTitle, Resources.FileDialogFilter))
+                return;
             discNameTextBox.Text = ValidateFilePath(discNameTextBox.Text);
             isDirty = true;
             // The warning is shown only when a disc name remains after validation.
@@ -236,14 +238,16 @@ namespace App
 
         private void HandleTitleBoxLeave(object sender, EventArgs e)
         {
-            bool dummy = BrowseForFile(folderTextBox, Resources.FileDialogTitle, Resources.FileDialogFilter);
+            if (!BrowseForFile(folderTextBox, Resources.FileDialogTitle, Resources.FileDialogFilter))
+                return;
             folderTextBox.Text = ValidateFilePath(folderTextBox.Text);
             isDirty = true;
         }
 
         private void HandleCommentBoxLeave(object sender, EventArgs e)
         {
-            bool dummy = BrowseForFile(commentBox, Resources.CommentDialogTitle, Resources.CommentDialogFilter);
+            if (!BrowseForFile(commentBox, Resources.CommentDialogTitle, Resources.CommentDialogFilter))
+                return;
             commentBox.Text = ValidateFilePath(commentBox.Text);
             isDirty = true;
         }

@@ -92,9 +92,9 @@ namespace App
 		{
 			try
 			{
-				// The dialog's result is not checked, so the path is validated and the document
-				// marked dirty even when nothing was picked.
-				BrowseForFile(SearchBox, Strings.SelectFileTitle, Strings.FileFilter);
+				// Cancel leaves the path and the dirty flag as they were.
+				if (!BrowseForFile(SearchBox, Strings.SelectFileTitle, Strings.FileFilter))
+					return;
 				SearchBox.Text = ValidateFilePath(SearchBox.Text);
 				isDirty = true;
 			}
@@ -316,7 +316,7 @@ namespace App
 				statusText = String.Empty;
 				logoPictureBox.Image = null;
 				heightInput.Value = 0;
-				xPositionInput.Value = 0;
+				widthInput.Value = 0;
 				yPositionInput.Value = 100;
 				xPositionInput.Value = 100;
 				SearchBox.Text = String.Empty;

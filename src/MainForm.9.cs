@@ -176,8 +176,9 @@ namespace App
             // -1 case above.
             bool enabled = c00341dd9f050838b293d1eed5ca33118.cb316c70aaf8e39fae8445909f08e6b67(mediaTypeComboBox) >= 0;
             DefaultHolder099.cb316c70aaf8e39fae8445909f08e6b67(sizeTextBox, enabled); DefaultHolder099.cb316c70aaf8e39fae8445909f08e6b67(textBox, enabled); DefaultHolder099.cb316c70aaf8e39fae8445909f08e6b67(comboBox, enabled);
-            // This check on the selected item's value comes before the value is read and split.
-            if (cdeefd6687c2c13bc90e7000154cb515f.cb316c70aaf8e39fae8445909f08e6b67((DevComponents.DotNetBar.ComboBoxItem)Marker137.cb316c70aaf8e39fae8445909f08e6b67(mediaTypeComboBox)) != null)
+            // With nothing selected there is no value to read. Otherwise the selected item's value
+            // is checked before it is read and split.
+            if (enabled && cdeefd6687c2c13bc90e7000154cb515f.cb316c70aaf8e39fae8445909f08e6b67((DevComponents.DotNetBar.ComboBoxItem)Marker137.cb316c70aaf8e39fae8445909f08e6b67(mediaTypeComboBox)) != null)
             {
                 // The index is recorded before the boxes are filled, so ChangeSelectedItem writes
                 // the edit back to this slot.

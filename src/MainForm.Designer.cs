@@ -63,7 +63,8 @@ namespace App {
         }
 
         private void UpdateAddressBox(object sender, EventArgs e) {
-            BrowseForFile(addressBox, Properties.Resources.BrowseAddressTitle, Properties.Resources.BrowseAddressFilter);
+            if (!BrowseForFile(addressBox, Properties.Resources.BrowseAddressTitle, Properties.Resources.BrowseAddressFilter))
+                return;
             addressBox.Text = ValidateFilePath(addressBox.Text);
             isDirty = true;
         }
@@ -92,6 +93,7 @@ namespace App {
                     TaskDialog.MessageBox(this, Properties.Resources.DialogTitle, Properties.Resources.CopySucceeded, string.Empty, eTaskDialogButtons.OK, eSysIcons.Information);
                 }
             }
+            dialog.Dispose();
         }
 
         private void OnOpenInExternalBrowser(object sender, EventArgs e) {

@@ -46,7 +46,7 @@ namespace App
     internal static class c00341dd9f050838b293d1eed5ca33118 { internal static int cb316c70aaf8e39fae8445909f08e6b67(ComboBox box) { return box.SelectedIndex; } }
     internal static class c0fa39b5d87d4c9c093000a96c2fca194 { internal static void cb316c70aaf8e39fae8445909f08e6b67(Control c, string text) { c.Text = text; } }
     internal static class Marker137 { internal static object cb316c70aaf8e39fae8445909f08e6b67(ComboBox box) { return box.SelectedItem; } }
-    internal static class cdeefd6687c2c13bc90e7000154cb515f { internal static object cb316c70aaf8e39fae8445909f08e6b67(ComboBoxItem item) { return item == null ? null : item.Tag; } }
+    internal static class cdeefd6687c2c13bc90e7000154cb515f { internal static object cb316c70aaf8e39fae8445909f08e6b67(ComboBoxItem item) { return item.Tag; } }
     internal static class c0e66f93e35e42dc36e9a46b792e343a9 { internal static string cb316c70aaf8e39fae8445909f08e6b67(object value) { return value.ToString(); } }
     internal static class cb7fcc6c32724b6042d8bd28db46e67f1 { internal static string c412d4ffef4394d64e866e36c9619600f() { return Strings.LicenseTypeOne; } }
     internal static class cd5ef66510194f391786b1268d1b63153 { internal static string c412d4ffef4394d64e866e36c9619600f() { return Strings.LicenseTypeTwo; } }

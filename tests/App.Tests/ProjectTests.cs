@@ -160,14 +160,22 @@ namespace App.Tests
                 Ui.Click(form, "closeButton");
                 Assert.True(Ui.Get<bool>(form, "documentLoaded"));
 
+                // Save is chosen, but a folder stands where the file is written: the close stops.
                 string[] choices = Properties.Resources.SaveChangesCommands.Split('|');
+                File.Delete(path);
+                Directory.CreateDirectory(path);
+                ui.Answer(choices[0], "Close");
+                Ui.Click(form, "closeButton");
+                Assert.True(Ui.Get<bool>(form, "documentLoaded"));
+                Directory.Delete(path);
+
                 ui.Answer(choices[1]);
                 Ui.Click(form, "closeButton");
                 Assert.False(Ui.Get<bool>(form, "documentLoaded"));
                 Ui.Call(form, "UpdateRibbonState", null, EventArgs.Empty);
                 Assert.False(C<RibbonTabItem>(form, "homeTab").Visible);
                 Assert.Equal(StringDecryptor.Decrypt(1087), C<RibbonControl>(form, "ribbonControl").TitleText);
-                Assert.Equal(2, ui.Dialogs.Count);
+                Assert.Equal(4, ui.Dialogs.Count);
                 form.Close();
             });
         }
