@@ -132,8 +132,8 @@ namespace App
                     };
                 }
                 // With no shared first segment, such as a different drive, the absolute toPath is
-                // returned unchanged; so is an empty toPath.
-                if (me == 0 || toPath.Length == 0)
+                // returned unchanged.
+                if (me == 0)
                 {
                     return toPath;
                 };
