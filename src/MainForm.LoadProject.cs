@@ -1,3 +1,7 @@
+using System;
+using System.Drawing;
+using System.IO;
+
 namespace App {
     public partial class MainForm : DevComponents.DotNetBar.RibbonForm, branolix.Common.Gui.ISingleInstanceForm {
         /// <summary>
@@ -25,31 +29,31 @@ namespace App {
                 // The field is set before the first read. It is cleared only on the success path,
                 // so after an exception it still refers to this file.
                 settings = new IniFile(fileName);
-                if (SentinelHolder038.Invoke(StringTrimmer.Invoke(Marker041.Invoke(fileName)), StringDecryptor.Get(1142))) {
+                if (Path.GetFileName(fileName).ToLower() != StringDecryptor.Get(1142)) {
                     SetEditorControlsEnabled(true);
                 } else {
                     SetEditorControlsEnabled(false);
                 }
-                TextSetter.Invoke(discNameTextBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3305), string.Empty));
-                CheckedSetter.Invoke(autorunCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3324), false));
-                TextSetter.Invoke(volumeLabelTextBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3365), string.Empty));
-                TextSetter.Invoke(volumeNameTextBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3392), string.Empty));
+                discNameTextBox.Text = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3305), string.Empty);
+                autorunCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3324), false);
+                volumeLabelTextBox.Text = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3365), string.Empty);
+                volumeNameTextBox.Text = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3392), string.Empty);
                 // This depends on the volume name text set just above, so the two lines must keep
                 // their order.
-                CheckedSetter.Invoke(overwriteCheckBox2, SentinelHolder038.Invoke(TextGetter.Invoke(volumeNameTextBox), string.Empty));
+                overwriteCheckBox2.Checked = volumeNameTextBox.Text != string.Empty;
                 mediaType = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3413), string.Empty);
-                if (SentinelHolder038.Invoke(mediaType, string.Empty)) {
+                if (mediaType != string.Empty) {
                     // The scan stops at the first matching item. If nothing matches, the combo box
                     // selection and pendingIndex both keep their previous values.
-                    itemEnumerator = ServiceHolder047.Invoke(SingletonHolder56.Invoke(mediaTypeComboBox));
+                    itemEnumerator = mediaTypeComboBox.Items.GetEnumerator();
                     try {
-                        while (EnumeratorMoveNext.Invoke(itemEnumerator)) {
-                            mediaItem = (DevComponents.DotNetBar.ComboBoxItem)EnumeratorCurrent.Invoke(itemEnumerator);
-                            if (SingletonHolder61.Invoke(ServiceHolder119.Invoke(mediaItem), mediaType)) {
+                        while (itemEnumerator.MoveNext()) {
+                            mediaItem = (DevComponents.DotNetBar.ComboBoxItem)itemEnumerator.Current;
+                            if (mediaItem.Text == mediaType) {
                                 // pendingIndex is a field, so the index found here outlives this
                                 // method.
-                                pendingIndex = IndexLookup.Invoke(SingletonHolder56.Invoke(mediaTypeComboBox), mediaItem);
-                                SingletonHolder70.Invoke(mediaTypeComboBox, pendingIndex);
+                                pendingIndex = mediaTypeComboBox.Items.IndexOf(mediaItem);
+                                mediaTypeComboBox.SelectedIndex = pendingIndex;
                                 break;
                             }
                         }
@@ -58,115 +62,115 @@ namespace App {
                         // cleanup a foreach loop does.
                         disposable = itemEnumerator as System.IDisposable;
                         if (disposable != null) {
-                            DisposeHelper.Invoke(disposable);
+                            disposable.Dispose();
                         }
                     }
                 }
-                TextSetter.Invoke(folderTextBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3430), string.Empty));
-                TextSetter.Invoke(SourceBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3455), StringDecryptor.Get(3476)));
-                CheckedSetter.Invoke(matchCaseCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3483), false));
-                TextSetter.Invoke(FilterBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3504), string.Empty));
-                TextSetter.Invoke(nameTextBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3529), string.Empty));
-                CheckedSetter.Invoke(readOnlyCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3548), false));
-                CheckedSetter.Invoke(startupCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3581), false));
-                CheckedSetter.Invoke(hiddenCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3620), false));
-                CheckedSetter.Invoke(tipsCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3649), false));
-                CheckedSetter.Invoke(wholeWordCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3682), false));
-                CheckedSetter.Invoke(previewCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3715), false));
-                TextSetter.Invoke(addressBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3742), string.Empty));
-                CheckedSetter.Invoke(autoHideCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3771), false));
-                TextSetter.Invoke(companyNameTextBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3806), string.Empty));
-                TextSetter.Invoke(productNameTextBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3821), string.Empty));
+                folderTextBox.Text = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3430), string.Empty);
+                SourceBox.Text = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3455), StringDecryptor.Get(3476));
+                matchCaseCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3483), false);
+                FilterBox.Text = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3504), string.Empty);
+                nameTextBox.Text = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3529), string.Empty);
+                readOnlyCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3548), false);
+                startupCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3581), false);
+                hiddenCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3620), false);
+                tipsCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3649), false);
+                wholeWordCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3682), false);
+                previewCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3715), false);
+                addressBox.Text = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3742), string.Empty);
+                autoHideCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3771), false);
+                companyNameTextBox.Text = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3806), string.Empty);
+                productNameTextBox.Text = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3821), string.Empty);
                 speedValue = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3838), StringDecryptor.Get(2362));
                 // A null or unrecognised value falls through to speedItemOne, so the combo box
                 // always gets a selection.
-                if (speedValue != null && SingletonHolder61.Invoke(speedValue, StringDecryptor.Get(2388))) {
-                    SingletonHolder83.Invoke(speedComboBox, layerItem);
-                } else if (speedValue != null && SingletonHolder61.Invoke(speedValue, StringDecryptor.Get(2375))) {
-                    SingletonHolder83.Invoke(speedComboBox, speedItemTwo);
+                if (speedValue != null && speedValue == StringDecryptor.Get(2388)) {
+                    speedComboBox.SelectedItem = layerItem;
+                } else if (speedValue != null && speedValue == StringDecryptor.Get(2375)) {
+                    speedComboBox.SelectedItem = speedItemTwo;
                 } else {
-                    SingletonHolder83.Invoke(speedComboBox, speedItemOne);
+                    speedComboBox.SelectedItem = speedItemOne;
                 }
                 formatValue = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3861), StringDecryptor.Get(2388));
                 // A null or unrecognised value falls through to formatItemOne.
-                if (formatValue != null && SingletonHolder61.Invoke(formatValue, StringDecryptor.Get(2406))) {
-                    SingletonHolder83.Invoke(formatComboBox, formatItemTwo);
-                } else if (formatValue != null && SingletonHolder61.Invoke(formatValue, StringDecryptor.Get(2397))) {
-                    SingletonHolder83.Invoke(formatComboBox, formatItemThree);
+                if (formatValue != null && formatValue == StringDecryptor.Get(2406)) {
+                    formatComboBox.SelectedItem = formatItemTwo;
+                } else if (formatValue != null && formatValue == StringDecryptor.Get(2397)) {
+                    formatComboBox.SelectedItem = formatItemThree;
                 } else {
-                    SingletonHolder83.Invoke(formatComboBox, formatItemOne);
+                    formatComboBox.SelectedItem = formatItemOne;
                 }
-                CheckedSetter.Invoke(testCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3884), false));
-                CheckedSetter.Invoke(bufferCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3905), false));
+                testCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3884), false);
+                bufferCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3905), false);
                 // These three flags default to true when their keys are missing, unlike the other
                 // check boxes.
-                CheckedSetter.Invoke(simulateCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3918), true));
-                CheckedSetter.Invoke(closeDiscCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3943), true));
-                CheckedSetter.Invoke(ejectAfterBurnCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3970), false));
-                CheckedSetter.Invoke(includeSubfoldersCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3997), false));
-                CheckedSetter.Invoke(verifyCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4030), true));
-                TextSetter.Invoke(commentBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4059), string.Empty));
+                simulateCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3918), true);
+                closeDiscCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3943), true);
+                ejectAfterBurnCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3970), false);
+                includeSubfoldersCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(3997), false);
+                verifyCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4030), true);
+                commentBox.Text = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4059), string.Empty);
                 // The margin defaults to 2 when its key is missing.
-                Marker136.Invoke(marginInput, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4090), 2d));
-                CheckedSetter.Invoke(wrapCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4123), false));
+                marginInput.Value = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4090), 2d);
+                wrapCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4123), false);
                 // The same key is read twice. After loading, showRulersCheckBox is always the
                 // opposite of autoSaveCheckBox.
-                CheckedSetter.Invoke(showRulersCheckBox, !ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4154), false));
-                CheckedSetter.Invoke(autoSaveCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4154), false));
+                showRulersCheckBox.Checked = !ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4154), false);
+                autoSaveCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4154), false);
                 rulerStepValue = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4175), StringDecryptor.Get(4198));
                 rulerUnitsValue = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4205), StringDecryptor.Get(4230));
                 // The combo box choice depends on the raw value. The suffix handling runs before
                 // conversion, and only in this branch.
-                if (Marker072.Invoke(rulerStepValue, StringDecryptor.Get(4237))) {
-                    SingletonHolder83.Invoke(languageComboBox, languageItemFour);
+                if (rulerStepValue.EndsWith(StringDecryptor.Get(4237), StringComparison.Ordinal)) {
+                    languageComboBox.SelectedItem = languageItemFour;
                     stepTrimChars = StringDecryptor.Get(4237).ToCharArray();
-                    rulerStepValue = StringSplitter.Invoke(rulerStepValue, stepTrimChars);
+                    rulerStepValue = rulerStepValue.TrimEnd(stepTrimChars);
                 } else {
-                    SingletonHolder83.Invoke(languageComboBox, languageItemThree);
+                    languageComboBox.SelectedItem = languageItemThree;
                 }
-                ServiceHolder099.Invoke(rulerStepInput, ServiceHolder144.Invoke(rulerStepValue));
+                rulerStepInput.Value = Convert.ToInt32(rulerStepValue);
                 // This mirrors the ruler step handling above, using the units combo box and its
                 // own items.
-                if (Marker072.Invoke(rulerUnitsValue, StringDecryptor.Get(4237))) {
-                    SingletonHolder83.Invoke(unitsComboBox, languageItemTwo);
+                if (rulerUnitsValue.EndsWith(StringDecryptor.Get(4237), StringComparison.Ordinal)) {
+                    unitsComboBox.SelectedItem = languageItemTwo;
                     unitsTrimChars = StringDecryptor.Get(4237).ToCharArray();
-                    rulerUnitsValue = StringSplitter.Invoke(rulerUnitsValue, unitsTrimChars);
+                    rulerUnitsValue = rulerUnitsValue.TrimEnd(unitsTrimChars);
                 } else {
-                    SingletonHolder83.Invoke(unitsComboBox, languageItemOne);
+                    unitsComboBox.SelectedItem = languageItemOne;
                 }
-                ServiceHolder099.Invoke(rulerUnitsInput, ServiceHolder144.Invoke(rulerUnitsValue));
+                rulerUnitsInput.Value = Convert.ToInt32(rulerUnitsValue);
                 gridValue = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4240), StringDecryptor.Get(4269));
                 // When the value equals its default, only snapToGridCheckBox is set and the grid
                 // sizes are left alone. Otherwise the value is read as height, separator, width.
                 // For example, "12", separator, "8" gives gridParts[0] = "12" for height and
                 // gridParts[1] = "8" for width.
-                if (SingletonHolder61.Invoke(gridValue, StringDecryptor.Get(4269))) {
-                    CheckedSetter.Invoke(snapToGridCheckBox, true);
+                if (gridValue == StringDecryptor.Get(4269)) {
+                    snapToGridCheckBox.Checked = true;
                 } else {
-                    CheckedSetter.Invoke(showGridCheckBox, true);
+                    showGridCheckBox.Checked = true;
                     gridSeparators = StringDecryptor.Get(4664).ToCharArray();
-                    gridParts = StringSplitter2.Invoke(gridValue, gridSeparators);
+                    gridParts = gridValue.Split(gridSeparators);
                     // A missing second part or a failed conversion lands in the catch, which sets
                     // both sizes to 0.
                     try {
-                        ServiceHolder099.Invoke(gridHeightInput, ServiceHolder144.Invoke(gridParts[0]));
-                        ServiceHolder099.Invoke(gridWidthInput, ServiceHolder144.Invoke(gridParts[1]));
+                        gridHeightInput.Value = Convert.ToInt32(gridParts[0]);
+                        gridWidthInput.Value = Convert.ToInt32(gridParts[1]);
                     } catch {
-                        ServiceHolder099.Invoke(gridHeightInput, 0);
-                        ServiceHolder099.Invoke(gridWidthInput, 0);
+                        gridHeightInput.Value = 0;
+                        gridWidthInput.Value = 0;
                     }
                 }
                 // The stored double is cast to int, which truncates toward zero: 3.9 becomes 3.
-                ServiceHolder099.Invoke(undoLevelsInput, (int)ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4282), 0d));
-                ServiceHolder099.Invoke(recentFilesCountInput, (int)ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4303), 0d));
+                undoLevelsInput.Value = (int)ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4282), 0d);
+                recentFilesCountInput.Value = (int)ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4303), 0d);
                 // This must run after both inputs are set. The box is checked only when both
                 // values read back are greater than zero.
-                CheckedSetter.Invoke(checkForUpdatesCheckBox, ValueGetter.Invoke(undoLevelsInput) > 0 && ValueGetter.Invoke(recentFilesCountInput) > 0);
-                TextSetter.Invoke(TargetFolderBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4324), string.Empty));
-                ServiceHolder082.Invoke(colorPickerButton, IntToColor((int)ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4343), ColorToInt(SentinelHolder119.Invoke()))));
+                checkForUpdatesCheckBox.Checked = undoLevelsInput.Value > 0 && recentFilesCountInput.Value > 0;
+                TargetFolderBox.Text = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4324), string.Empty);
+                colorPickerButton.SelectedColor = IntToColor((int)ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4343), ColorToInt(Color.Black)));
                 fileOrder = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4368), string.Empty);
                 orderSeparators = StringDecryptor.Get(4664).ToCharArray();
-                orderedNames = StringSplitter2.Invoke(fileOrder, orderSeparators);
+                orderedNames = fileOrder.Split(orderSeparators);
                 // targetIndex is the next front slot to fill. Each listed name found is swapped
                 // into that slot, so listed items move to the front in file order and the others
                 // follow. For example, items [A,B,C] with order "C,A" become [C,B,A] and then
@@ -177,29 +181,29 @@ namespace App {
                 try {
                     // A single empty element means no order was stored, so the list is left as it
                     // is.
-                    if (orderedNames.Length != 1 || !SingletonHolder61.Invoke(orderedNames[0], string.Empty)) {
+                    if (orderedNames.Length != 1 || !(orderedNames[0] == string.Empty)) {
                         for (orderIndex = 0; orderIndex < orderedNames.Length; orderIndex++) {
                             itemIndex = 0;
                             // The item count is read on every pass, and scanning continues after a
                             // swap. The item swapped into itemIndex came from the front slot and
                             // is not checked again.
-                            while (itemIndex < SingletonHolder32.Invoke(ServiceHolder104.Invoke(FileListView))) {
-                                if (SingletonHolder61.Invoke(orderedNames[orderIndex], KeyTextGetter.Invoke(DefaultHolder071.Invoke(Marker002.Invoke(ServiceHolder104.Invoke(FileListView), itemIndex))))) {
+                            while (itemIndex < FileListView.Items.Count) {
+                                if (orderedNames[orderIndex] == FileListView.Items[itemIndex].Tag.ToString()) {
                                     // Text and key are saved first, because the item at itemIndex
                                     // is overwritten before the front slot receives them.
-                                    swapText = ServiceHolder007.Invoke(Marker002.Invoke(ServiceHolder104.Invoke(FileListView), itemIndex));
-                                    swapKey = KeyTextGetter.Invoke(DefaultHolder071.Invoke(Marker002.Invoke(ServiceHolder104.Invoke(FileListView), itemIndex)));
-                                    Marker019.Invoke(Marker002.Invoke(ServiceHolder104.Invoke(FileListView), itemIndex), ServiceHolder007.Invoke(Marker002.Invoke(ServiceHolder104.Invoke(FileListView), targetIndex)));
-                                    KeySetter.Invoke(Marker002.Invoke(ServiceHolder104.Invoke(FileListView), itemIndex), KeyTextGetter.Invoke(DefaultHolder071.Invoke(Marker002.Invoke(ServiceHolder104.Invoke(FileListView), targetIndex))));
-                                    Marker019.Invoke(Marker002.Invoke(ServiceHolder104.Invoke(FileListView), targetIndex), swapText);
-                                    KeySetter.Invoke(Marker002.Invoke(ServiceHolder104.Invoke(FileListView), targetIndex), swapKey);
+                                    swapText = FileListView.Items[itemIndex].Text;
+                                    swapKey = FileListView.Items[itemIndex].Tag.ToString();
+                                    FileListView.Items[itemIndex].Text = FileListView.Items[targetIndex].Text;
+                                    FileListView.Items[itemIndex].Tag = FileListView.Items[targetIndex].Tag.ToString();
+                                    FileListView.Items[targetIndex].Text = swapText;
+                                    FileListView.Items[targetIndex].Tag = swapKey;
                                     // The row's other cells, such as the description, move with it.
                                     for (int cell = 1; cell < FileListView.Items[itemIndex].SubItems.Count; cell++) {
                                         swapText = FileListView.Items[itemIndex].SubItems[cell].Text;
                                         FileListView.Items[itemIndex].SubItems[cell].Text = FileListView.Items[targetIndex].SubItems[cell].Text;
                                         FileListView.Items[targetIndex].SubItems[cell].Text = swapText;
                                     }
-                                    ServiceHolder124.Invoke(Marker002.Invoke(ServiceHolder104.Invoke(FileListView), targetIndex), true);
+                                    FileListView.Items[targetIndex].Checked = true;
                                     targetIndex++;
                                 }
                                 itemIndex++;
@@ -215,47 +219,47 @@ namespace App {
                 // TrySaveConfiguration writes.
                 windowValue = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4392), StringDecryptor.Get(4417));
                 windowSeparators = StringDecryptor.Get(4664).ToCharArray();
-                windowParts = StringSplitter2.Invoke(windowValue, windowSeparators);
+                windowParts = windowValue.Split(windowSeparators);
                 try {
-                    ServiceHolder099.Invoke(heightInput, ServiceHolder144.Invoke(windowParts[0]));
-                    ServiceHolder099.Invoke(widthInput, ServiceHolder144.Invoke(windowParts[1]));
-                    ServiceHolder099.Invoke(yPositionInput, ServiceHolder144.Invoke(windowParts[2]));
-                    ServiceHolder099.Invoke(xPositionInput, ServiceHolder144.Invoke(windowParts[3]));
+                    heightInput.Value = Convert.ToInt32(windowParts[0]);
+                    widthInput.Value = Convert.ToInt32(windowParts[1]);
+                    yPositionInput.Value = Convert.ToInt32(windowParts[2]);
+                    xPositionInput.Value = Convert.ToInt32(windowParts[3]);
                 } catch {
-                    ServiceHolder099.Invoke(heightInput, 0);
-                    ServiceHolder099.Invoke(widthInput, 0);
-                    ServiceHolder099.Invoke(yPositionInput, 100);
-                    ServiceHolder099.Invoke(xPositionInput, 100);
+                    heightInput.Value = 0;
+                    widthInput.Value = 0;
+                    yPositionInput.Value = 100;
+                    xPositionInput.Value = 100;
                 }
                 // The logo is loaded only when this check on the combined path passes. A load
                 // failure shows an error dialog naming the path, and loading continues.
-                if (Marker122.Invoke(SingletonHolder84.Format(currentFolder, StringDecryptor.Get(1165), statusText))) {
+                if (File.Exists(string.Concat(currentFolder, StringDecryptor.Get(1165), statusText))) {
                     try {
-                        ServiceHolder132.Invoke(logoPictureBox, ServiceHolder009.Invoke(SingletonHolder84.Format(currentFolder, StringDecryptor.Get(1165), statusText)));
+                        logoPictureBox.Image = branolix.Common.ImageUtils.LoadImage(string.Concat(currentFolder, StringDecryptor.Get(1165), statusText));
                     } catch {
-                        SingletonHolder44.Invoke(this, DialogTitleProvider.Invoke(), Marker094.Invoke(), SingletonHolder71.Invoke(SentinelHolder005.Invoke(), SingletonHolder84.Format(currentFolder, StringDecryptor.Get(1165), statusText)), branolix.Common.Gui.eTaskDialogButtons.OK, branolix.Common.Gui.eSysIcons.Error);
+                        branolix.Common.Gui.TaskDialog.MessageBox(this, Strings.ErrorCaption, Strings.ImageLoadErrorHeader, string.Format(Strings.ImageLoadErrorText, string.Concat(currentFolder, StringDecryptor.Get(1165), statusText)), branolix.Common.Gui.eTaskDialogButtons.OK, branolix.Common.Gui.eSysIcons.Error);
                     }
                 }
-                TextSetter.Invoke(SearchBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4440), string.Empty));
-                CheckedSetter.Invoke(italicCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4461), false));
-                CheckedSetter.Invoke(boldCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4480), false));
-                CheckedSetter.Invoke(registerCheckBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4513), false));
-                TextSetter.Invoke(licenseKeyTextBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4532), string.Empty));
-                TextSetter.Invoke(LogBox, ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4567), StringDecryptor.Get(3261)));
+                SearchBox.Text = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4440), string.Empty);
+                italicCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4461), false);
+                boldCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4480), false);
+                registerCheckBox.Checked = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4513), false);
+                licenseKeyTextBox.Text = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4532), string.Empty);
+                LogBox.Text = ReadSetting(StringDecryptor.Get(3282), StringDecryptor.Get(4567), StringDecryptor.Get(3261));
                 // The reads from here on use a second section of the project file.
-                TextSetter.Invoke(discPathTextBox, ReadSetting(StringDecryptor.Get(4584), StringDecryptor.Get(4599), StringDecryptor.Get(3219)));
+                discPathTextBox.Text = ReadSetting(StringDecryptor.Get(4584), StringDecryptor.Get(4599), StringDecryptor.Get(3219));
                 titleSuffix = ReadSetting(StringDecryptor.Get(4584), StringDecryptor.Get(4608), string.Empty);
                 // The splash image is handled the same way as the logo, with its path built from
                 // titleSuffix.
-                if (Marker122.Invoke(SingletonHolder84.Format(currentFolder, StringDecryptor.Get(1165), titleSuffix))) {
+                if (File.Exists(string.Concat(currentFolder, StringDecryptor.Get(1165), titleSuffix))) {
                     try {
-                        ServiceHolder132.Invoke(splashPictureBox, ServiceHolder009.Invoke(SingletonHolder84.Format(currentFolder, StringDecryptor.Get(1165), titleSuffix)));
+                        splashPictureBox.Image = branolix.Common.ImageUtils.LoadImage(string.Concat(currentFolder, StringDecryptor.Get(1165), titleSuffix));
                     } catch {
-                        SingletonHolder44.Invoke(this, DialogTitleProvider.Invoke(), Marker094.Invoke(), SingletonHolder71.Invoke(SentinelHolder005.Invoke(), SingletonHolder84.Format(currentFolder, StringDecryptor.Get(1165), titleSuffix)), branolix.Common.Gui.eTaskDialogButtons.OK, branolix.Common.Gui.eSysIcons.Error);
+                        branolix.Common.Gui.TaskDialog.MessageBox(this, Strings.ErrorCaption, Strings.ImageLoadErrorHeader, string.Format(Strings.ImageLoadErrorText, string.Concat(currentFolder, StringDecryptor.Get(1165), titleSuffix)), branolix.Common.Gui.eTaskDialogButtons.OK, branolix.Common.Gui.eSysIcons.Error);
                     }
                 }
-                TextSetter.Invoke(commentTextBox, ReadSetting(StringDecryptor.Get(4584), StringDecryptor.Get(4617), string.Empty));
-                TextSetter.Invoke(fileNameTextBox, ReadSetting(StringDecryptor.Get(4584), StringDecryptor.Get(4630), string.Empty));
+                commentTextBox.Text = ReadSetting(StringDecryptor.Get(4584), StringDecryptor.Get(4617), string.Empty);
+                fileNameTextBox.Text = ReadSetting(StringDecryptor.Get(4584), StringDecryptor.Get(4630), string.Empty);
                 // These run only if every read succeeded. A freshly loaded project is therefore
                 // not flagged as modified.
                 settings = null;
