@@ -1,3 +1,5 @@
+using System;
+using System.Text;
 using System.IO;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -23,10 +25,10 @@ namespace App
 				// EndStringDelimiter is built from StartStringDelimiter, so it has to be set here,
 				// after the field initialisers run and before both patterns that embed it are
 				// built.
-				EndStringDelimiter = SingletonHolder84.Format(StringDecryptor.Decrypt(120), StartStringDelimiter, StringDecryptor.Decrypt(131));
+				EndStringDelimiter = string.Concat(StringDecryptor.Decrypt(120), StartStringDelimiter, StringDecryptor.Decrypt(131));
 
-				plainItemRegex = new Regex(RegexBuilder.Invoke(new string[] { StringDecryptor.Decrypt(166), StartStringDelimiter, StringDecryptor.Decrypt(243), EndStringDelimiter, StringDecryptor.Decrypt(252) }));
-				keyValueItemRegex = new Regex(SingletonHolder84.Format(StringDecryptor.Decrypt(255), EndStringDelimiter, StringDecryptor.Decrypt(252)));
+				plainItemRegex = new Regex(string.Concat(new string[] { StringDecryptor.Decrypt(166), StartStringDelimiter, StringDecryptor.Decrypt(243), EndStringDelimiter, StringDecryptor.Decrypt(252) }));
+				keyValueItemRegex = new Regex(string.Concat(StringDecryptor.Decrypt(255), EndStringDelimiter, StringDecryptor.Decrypt(252)));
 				}
 
 			/// <summary>
@@ -35,18 +37,18 @@ namespace App
 			/// </summary>
 			public IniFile(string newFileName) : this()
 				{
-				if (!Marker122.Invoke(newFileName))
+				if (!File.Exists(newFileName))
 					{
-					throw new IOException(SingletonHolder84.Format(StringDecryptor.Decrypt(328), newFileName, StringDecryptor.Decrypt(339)));
+					throw new IOException(string.Concat(StringDecryptor.Decrypt(328), newFileName, StringDecryptor.Decrypt(339)));
 					}
 				// Read in the file if it exists
 
 				fileName = newFileName;
 
-				using(StreamReader input = new StreamReader(newFileName, ServiceHolder067.Invoke()))
+				using(StreamReader input = new StreamReader(newFileName, Encoding.Default))
 					{
-					while (DefaultHolder051.Call(input) == false)
-						DefaultHolder011.Call(fileItems, StringSplitter.Call(ServiceHolder109.Call(input), new char[0]));
+					while (input.EndOfStream == false)
+						fileItems.Add(input.ReadLine().TrimEnd(new char[0]));
 					}
 				}
 
@@ -57,19 +59,19 @@ namespace App
 			/// </summary>
 			public bool Save()
 				{
-				if (SingletonHolder61.Invoke(fileName, ""))
+				if (fileName == "")
 					return false;
 				// Output the new file. This can throw an exception which you should catch
 				try
 					{
-					using(StreamWriter fileOut = ServiceHolder050.Invoke(fileName, false, ServiceHolder067.Invoke()))
+					using(StreamWriter fileOut = new StreamWriter(fileName, false, Encoding.Default))
 						{
 						foreach (string currentLine in fileItems)
-							DefaultHolder088.Call(fileOut, currentLine);
+							fileOut.WriteLine(currentLine);
 						}
 					}
-				catch (IOException e) {throw SentinelHolder096.Invoke(ServiceHolder005.Invoke(StringDecryptor.Decrypt(1), FilePath), e);}
-				catch {throw ServiceHolder017.Invoke(ServiceHolder005.Invoke(StringDecryptor.Decrypt(1), FilePath));}
+				catch (IOException e) {throw new IOException(string.Concat(StringDecryptor.Decrypt(1), FilePath), e);}
+				catch {throw new IOException(string.Concat(StringDecryptor.Decrypt(1), FilePath));}
 				return true;
 				}
 
@@ -82,7 +84,7 @@ namespace App
 
 			public string GetFileName()
 				{
-				return SentinelHolder124.Invoke(fileName);
+				return Path.GetFileName(fileName);
 				}
 
 			/// <summary>
@@ -92,15 +94,15 @@ namespace App
 			int FindItem(string itemName, bool ignoreCase)
 				{
 				if (!ignoreCase)
-					itemName = StringTrimmer.Call(itemName);
-				for (int i = 0; i < ListCounter.Call(fileItems); i++)
+					itemName = itemName.ToLower();
+				for (int i = 0; i < fileItems.Count; i++)
 					{
-					string s = DefaultHolder109.Call(Marker012.Call(fileItems, i));
-					if (SingletonHolder61.Invoke(s, ""))
+					string s = fileItems[i].Trim();
+					if (s == "")
 						continue;
 					if (!ignoreCase)
-						s = StringTrimmer.Call(s);
-					if (SingletonHolder61.Invoke(s, SingletonHolder84.Format(StringDecryptor.Decrypt(52), itemName, StringDecryptor.Decrypt(55))))
+						s = s.ToLower();
+					if (s == string.Concat(StringDecryptor.Decrypt(52), itemName, StringDecryptor.Decrypt(55)))
 						return i;
 					}
 				return -1;
@@ -112,30 +114,30 @@ namespace App
 			/// </summary>
 			int FindAssignment(string itemName, string oldValue, bool ignoreCase)
 				{
-				itemName = StringTrimmer.Call(itemName);
+				itemName = itemName.ToLower();
 				if (!ignoreCase)
-					oldValue = StringTrimmer.Call(oldValue);
+					oldValue = oldValue.ToLower();
 				int index = FindItem(itemName, false);
 
 				if (index < 0)
 					return -1;
 				int i = index + 1;
-				while(i < ListCounter.Call(fileItems))
+				while(i < fileItems.Count)
 					{
-					string s = DefaultHolder109.Call(Marker012.Call(fileItems, i));
-					if (SingletonHolder61.Invoke(s, ""))
+					string s = fileItems[i].Trim();
+					if (s == "")
 						{
 						i++;
 						continue;
 						}
 					if (!ignoreCase)
-						s = StringTrimmer.Call(s);
+						s = s.ToLower();
 					// Make sure before we're checking for assignments there are no plain assignments hiding in here (USE THE RIGHT METHODS!!!)
-					if (StringContainment.Call(s, StringDecryptor.Decrypt(52)))
+					if (s.Contains(StringDecryptor.Decrypt(52)))
 						return -1;
-					if (!SentinelHolder101.Invoke(s, SingletonHolder84.Format(StringDecryptor.Decrypt(58), StartStringDelimiter, StringDecryptor.Decrypt(55))))
+					if (!Regex.IsMatch(s, string.Concat(StringDecryptor.Decrypt(58), StartStringDelimiter, StringDecryptor.Decrypt(55))))
 						{
-						if (StringContainment.Call(s, ServiceHolder005.Invoke(oldValue, StringDecryptor.Decrypt(75))))
+						if (s.Contains(string.Concat(oldValue, StringDecryptor.Decrypt(75))))
 							return i;
 						}
 					i++;
@@ -150,7 +152,7 @@ namespace App
 				int i = FindAssignment(itemName, oldValue, ignoreCase);
 				if (i < 0)
 					return false;
-				ListInserter.Call(fileItems, i, StringConcatenator.Invoke(ServiceHolder013.Call(StartStringDelimiter, 0), Marker012.Call(fileItems, i)));
+				fileItems[i] = string.Concat(StartStringDelimiter[0], fileItems[i]);
 				return true;
 				}
 
@@ -172,19 +174,19 @@ namespace App
 				if (i < 0)
 					return  "";
 				// Just split the thing for return;
-				int indexOfEquals = StringIndexer.Call(Marker012.Call(fileItems, i), StringDecryptor.Decrypt(75));
+				int indexOfEquals = fileItems[i].IndexOf(StringDecryptor.Decrypt(75), StringComparison.Ordinal);
 				if (indexOfEquals < 0)
 					return  "";
 				// The value starts one character past the separator's index and runs to the end of
 				// the line.
-				return DefaultHolder109.Call(SingletonHolder25.Call(Marker012.Call(fileItems, i), indexOfEquals + 1));
+				return fileItems[i].Substring(indexOfEquals + 1).Trim();
 				}
 
 			public bool SetValue(string itemName, string oldValue, string newValue, bool ignoreCase)
 				{
-				itemName = StringTrimmer.Call(itemName);
+				itemName = itemName.ToLower();
 				if (!ignoreCase)
-					oldValue = StringTrimmer.Call(oldValue);
+					oldValue = oldValue.ToLower();
 				int indexOfDisabledAssignment = -1;
 
 				// Find the section
@@ -194,51 +196,51 @@ namespace App
 				if (indexOfSection < 0)
 					{
 					// Section missing, append it together with the assignment
-					DefaultHolder011.Call(fileItems, SingletonHolder84.Format(StringDecryptor.Decrypt(52), itemName, StringDecryptor.Decrypt(55)));
-					DefaultHolder011.Call(fileItems, SingletonHolder84.Format(oldValue, StringDecryptor.Decrypt(75), newValue));
+					fileItems.Add(string.Concat(StringDecryptor.Decrypt(52), itemName, StringDecryptor.Decrypt(55)));
+					fileItems.Add(string.Concat(oldValue, StringDecryptor.Decrypt(75), newValue));
 					return true;
 					}
 
 				// Find existing assignment of name = oldValue
 				int indexOfExistingAssignment = FindAssignment(itemName, oldValue, ignoreCase);
 
-				for (int i = indexOfSection + 1; i < ListCounter.Call(fileItems); i++)
+				for (int i = indexOfSection + 1; i < fileItems.Count; i++)
 					{
-					string s = DefaultHolder109.Call(Marker012.Call(fileItems, i));
+					string s = fileItems[i].Trim();
 					if (!ignoreCase)
-						s = StringTrimmer.Call(s);
-					if (SingletonHolder61.Invoke(s, ""))
+						s = s.ToLower();
+					if (s == "")
 						continue;
 					// A header line ends this section, so the new assignment goes just before it.
-					if (StringContainment.Call(s, StringDecryptor.Decrypt(52)))
+					if (s.Contains(StringDecryptor.Decrypt(52)))
 						{
 						// Next section reached, add the assignment at the end of this one
-						ServiceHolder010.Call(fileItems, i, SingletonHolder84.Format(oldValue, StringDecryptor.Decrypt(75), newValue));
+						fileItems.Insert(i, string.Concat(oldValue, StringDecryptor.Decrypt(75), newValue));
 						return true;
 						}
-					if (indexOfExistingAssignment < 0 && SentinelHolder101.Invoke(s, SingletonHolder84.Format(StringDecryptor.Decrypt(58), StartStringDelimiter, StringDecryptor.Decrypt(55))))
+					if (indexOfExistingAssignment < 0 && Regex.IsMatch(s, string.Concat(StringDecryptor.Decrypt(58), StartStringDelimiter, StringDecryptor.Decrypt(55))))
 						{
-						string enabledLine = DefaultHolder109.Call(SingletonHolder25.Call(s, 1));
-						if (!StringContainment.Call(enabledLine, oldValue))
+						string enabledLine = s.Substring(1).Trim();
+						if (!enabledLine.Contains(oldValue))
 							continue;
-						int indexOfEquals = StringIndexer.Call(enabledLine, StringDecryptor.Decrypt(75));
+						int indexOfEquals = enabledLine.IndexOf(StringDecryptor.Decrypt(75), StringComparison.Ordinal);
 						// The test is > 0, not >= 0. A separator in the first position is handled
 						// like a line that merely mentions oldValue.
 						if (indexOfEquals > 0)
 							{
-							if (SingletonHolder61.Invoke(newValue, DefaultHolder109.Call(SingletonHolder25.Call(enabledLine, indexOfEquals + 1))))
+							if (newValue == enabledLine.Substring(indexOfEquals + 1).Trim())
 								{
-								ListInserter.Call(fileItems, i, enabledLine);
+								fileItems[i] = enabledLine;
 								return true;
 								}
 							}
 						indexOfDisabledAssignment = i;
 						continue;
 						}
-					if (StringContainment.Call(s, oldValue))
+					if (s.Contains(oldValue))
 						{
 						// Replace it
-						ListInserter.Call(fileItems, i, SingletonHolder84.Format(oldValue, StringDecryptor.Decrypt(75), newValue));
+						fileItems[i] = string.Concat(oldValue, StringDecryptor.Decrypt(75), newValue);
 						return true;
 						}
 					}
@@ -247,9 +249,9 @@ namespace App
 				// index is above 0. The new line goes after the last disabled line seen, or else
 				// right after the header.
 				if (indexOfDisabledAssignment > 0)
-					ServiceHolder010.Call(fileItems, indexOfDisabledAssignment + 1, SingletonHolder84.Format(oldValue, StringDecryptor.Decrypt(75), newValue));
+					fileItems.Insert(indexOfDisabledAssignment + 1, string.Concat(oldValue, StringDecryptor.Decrypt(75), newValue));
 				else
-					ServiceHolder010.Call(fileItems, indexOfSection + 1, SingletonHolder84.Format(oldValue, StringDecryptor.Decrypt(75), newValue));
+					fileItems.Insert(indexOfSection + 1, string.Concat(oldValue, StringDecryptor.Decrypt(75), newValue));
 				return true;
 				}
 
@@ -259,30 +261,30 @@ namespace App
 			/// </summary>
 			public SortedList<string, string> ReadSection(string itemName)
 				{
-				SortedList<string, string> values = Marker037.Invoke();
+				SortedList<string, string> values = new SortedList<string, string>();
 				bool inSection = false;
-				for (int i = 0; i < ListCounter.Call(fileItems); i++)
+				for (int i = 0; i < fileItems.Count; i++)
 					{
-					string s = DefaultHolder109.Call(Marker012.Call(fileItems, i));
-					if (SingletonHolder61.Invoke(s, ""))
+					string s = fileItems[i].Trim();
+					if (s == "")
 						continue;
 					if (!inSection)
 						{
-						if (!SentinelHolder038.Invoke(StringTrimmer.Call(s), SingletonHolder84.Format(StringDecryptor.Decrypt(52), itemName, StringDecryptor.Decrypt(55))))
+						if (!(s.ToLower() != string.Concat(StringDecryptor.Decrypt(52), itemName, StringDecryptor.Decrypt(55))))
 							inSection = true;
 						}
 					else
 						{
 						// Stop at the next section
-						if (StringContainment.Call(s, StringDecryptor.Decrypt(52)))
+						if (s.Contains(StringDecryptor.Decrypt(52)))
 							break;
-						if (!SentinelHolder101.Invoke(s, SingletonHolder84.Format(StringDecryptor.Decrypt(58), StartStringDelimiter, StringDecryptor.Decrypt(55))))
+						if (!Regex.IsMatch(s, string.Concat(StringDecryptor.Decrypt(58), StartStringDelimiter, StringDecryptor.Decrypt(55))))
 							{
-							int indexOfEquals = StringIndexer.Call(s, StringDecryptor.Decrypt(75));
+							int indexOfEquals = s.IndexOf(StringDecryptor.Decrypt(75), StringComparison.Ordinal);
 							if (indexOfEquals < 0)
-								ServiceHolder142.Call(values, s, "");
+								values.Add(s, "");
 							else
-								ServiceHolder142.Call(values, DefaultHolder109.Call(SubstringRange.Call(s, 0, indexOfEquals)), DefaultHolder109.Call(SingletonHolder25.Call(s, indexOfEquals + 1)));
+								values.Add(s.Substring(0, indexOfEquals).Trim(), s.Substring(indexOfEquals + 1).Trim());
 							}
 						}
 					}
@@ -294,12 +296,12 @@ namespace App
 			/// </summary>
 			public List<string> GetSectionNames()
 				{
-				List<string> sectionNames = Marker079.Invoke();
-				for (int i = 0; i < ListCounter.Call(fileItems); i++)
+				List<string> sectionNames = new List<string>();
+				for (int i = 0; i < fileItems.Count; i++)
 					{
-					Match keyItem = DefaultHolder061.Call(keyValueItemRegex, Marker012.Call(fileItems, i));
-					if (DefaultHolder121.Call(keyItem))
-						DefaultHolder011.Call(sectionNames, DefaultHolder109.Call(Marker077.Call(MatchGroups.Call(GroupGetter.Call(keyItem), StringDecryptor.Decrypt(78)))));
+					Match keyItem = keyValueItemRegex.Match(fileItems[i]);
+					if (keyItem.Success)
+						sectionNames.Add(keyItem.Groups[StringDecryptor.Decrypt(78)].Value.Trim());
 					}
 				return sectionNames;
 				}
@@ -311,33 +313,33 @@ namespace App
 			/// </summary>
 			public XmlDocument ToXml()
 				{
-				XmlDocument output = XmlDocumentFactory.Invoke();
-				XmlElement topLevel = DefaultHolder066.Call(output, XmlNameEncoder.Invoke(FilePath));
-				Marker055.Call(output, topLevel);
+				XmlDocument output = new XmlDocument();
+				XmlElement topLevel = output.CreateElement(XmlConvert.EncodeLocalName(FilePath));
+				output.AppendChild(topLevel);
 				XmlElement currentxmlItem = null;
-				for (int i = 0; i < ListCounter.Call(fileItems); i++)
+				for (int i = 0; i < fileItems.Count; i++)
 					{
-					Match normalItem = DefaultHolder061.Call(plainItemRegex, Marker012.Call(fileItems, i));
-					Match keyItem = DefaultHolder061.Call(keyValueItemRegex, Marker012.Call(fileItems, i));
-					if (DefaultHolder121.Call(keyItem))
+					Match normalItem = plainItemRegex.Match(fileItems[i]);
+					Match keyItem = keyValueItemRegex.Match(fileItems[i]);
+					if (keyItem.Success)
 						{
 						// These are plain lines with no assignment.
-						currentxmlItem = DefaultHolder066.Call(output, DefaultHolder109.Call(Marker077.Call(MatchGroups.Call(GroupGetter.Call(keyItem), StringDecryptor.Decrypt(78)))));
-						Marker055.Call(topLevel, currentxmlItem);
+						currentxmlItem = output.CreateElement(keyItem.Groups[StringDecryptor.Decrypt(78)].Value.Trim());
+						topLevel.AppendChild(currentxmlItem);
 						}
-					else if (DefaultHolder121.Call(normalItem))
+					else if (normalItem.Success)
 						{
 						//this is an assignment
-						XmlElement item = DefaultHolder066.Call(output, DefaultHolder109.Call(Marker077.Call(MatchGroups.Call(GroupGetter.Call(normalItem), StringDecryptor.Decrypt(93)))));
-						SingletonHolder62.Call(item, DefaultHolder109.Call(Marker077.Call(MatchGroups.Call(GroupGetter.Call(normalItem), StringDecryptor.Decrypt(104)))));
+						XmlElement item = output.CreateElement(normalItem.Groups[StringDecryptor.Decrypt(93)].Value.Trim());
+						item.InnerText = normalItem.Groups[StringDecryptor.Decrypt(104)].Value.Trim();
 						// Items seen before the first keyItem line go directly under the root.
 						if (currentxmlItem == null)
 							{
-							Marker055.Call(topLevel, item);
+							topLevel.AppendChild(item);
 							}
 						else
 							{
-							Marker055.Call(currentxmlItem, item);
+							currentxmlItem.AppendChild(item);
 							}
 						// Don't switch currentItem intentionally
 						}
