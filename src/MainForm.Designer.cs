@@ -611,7 +611,7 @@ namespace App
             // 
             this.removeLicenseButton.Name = "removeLicenseButton";
             this.removeLicenseButton.Text = "Remove";
-            this.removeLicenseButton.Click += new System.EventHandler(this.OnRecentFileSelectionChanged);
+            this.removeLicenseButton.Click += new System.EventHandler(this.RemoveComboItem);
             // 
             // newProjectItem
             // 
@@ -642,55 +642,55 @@ namespace App
             this.aboutItem.Checked = true;
             this.aboutItem.Name = "VideoNew";
             this.aboutItem.Text = "General";
-            this.aboutItem.Click += new System.EventHandler(this.OnRecentFileClicked);
+            this.aboutItem.Click += new System.EventHandler(this.OnPageButtonClicked);
             // 
             // helpItem
             // 
             this.helpItem.Name = "VideoOpen";
             this.helpItem.Text = "Project";
-            this.helpItem.Click += new System.EventHandler(this.OnRecentFileClicked);
+            this.helpItem.Click += new System.EventHandler(this.OnPageButtonClicked);
             // 
             // exitItem
             // 
             this.exitItem.Name = "VideoSave";
             this.exitItem.Text = "Options";
-            this.exitItem.Click += new System.EventHandler(this.OnRecentFileClicked);
+            this.exitItem.Click += new System.EventHandler(this.OnPageButtonClicked);
             // 
             // designButton
             // 
             this.designButton.Name = "VideoClose";
             this.designButton.Text = "Disc";
-            this.designButton.Click += new System.EventHandler(this.OnRecentFileClicked);
+            this.designButton.Click += new System.EventHandler(this.OnPageButtonClicked);
             // 
             // layoutButton
             // 
             this.layoutButton.Name = "VideoTest";
             this.layoutButton.Text = "Layout";
-            this.layoutButton.Click += new System.EventHandler(this.OnRecentFileClicked);
+            this.layoutButton.Click += new System.EventHandler(this.OnPageButtonClicked);
             // 
             // exportButton
             // 
             this.exportButton.Name = "AppAbout";
             this.exportButton.Text = "Appearance";
-            this.exportButton.Click += new System.EventHandler(this.OnRecentFileClicked);
+            this.exportButton.Click += new System.EventHandler(this.OnPageButtonClicked);
             // 
             // recentItemFourButton
             // 
             this.recentItemFourButton.Name = "AppHelpShowHelp";
             this.recentItemFourButton.Text = "Files";
-            this.recentItemFourButton.Click += new System.EventHandler(this.OnRecentFileClicked);
+            this.recentItemFourButton.Click += new System.EventHandler(this.OnPageButtonClicked);
             // 
             // deleteButton2
             // 
             this.deleteButton2.Name = "OnlineFeedback";
             this.deleteButton2.Text = "Licence";
-            this.deleteButton2.Click += new System.EventHandler(this.OnRecentFileClicked);
+            this.deleteButton2.Click += new System.EventHandler(this.OnPageButtonClicked);
             // 
             // closeItem
             // 
             this.closeItem.Name = "TestTaskbarNotification";
             this.closeItem.Text = "Window";
-            this.closeItem.Click += new System.EventHandler(this.OnRecentFileClicked);
+            this.closeItem.Click += new System.EventHandler(this.OnPageButtonClicked);
             // 
             // alignBottomButton
             // 
@@ -811,28 +811,28 @@ namespace App
             this.blueStyleButton.Name = "blueStyleButton";
             this.blueStyleButton.OptionGroup = "style";
             this.blueStyleButton.Text = "Windows 7";
-            this.blueStyleButton.Click += new System.EventHandler(this.ApplyStyleSeven);
+            this.blueStyleButton.Click += new System.EventHandler(this.OnApplyWindows7Style);
             // 
             // copyButton
             // 
             this.copyButton.Name = "copyButton";
             this.copyButton.OptionGroup = "style";
             this.copyButton.Text = "Office 2010 Blue";
-            this.copyButton.Click += new System.EventHandler(this.ApplyStyleFive);
+            this.copyButton.Click += new System.EventHandler(this.OnApplyOffice2010BlueStyle);
             // 
             // blackStyleButton
             // 
             this.blackStyleButton.Name = "blackStyleButton";
             this.blackStyleButton.OptionGroup = "style";
             this.blackStyleButton.Text = "Office 2010 Silver";
-            this.blackStyleButton.Click += new System.EventHandler(this.ApplyStyleFour);
+            this.blackStyleButton.Click += new System.EventHandler(this.OnApplyOffice2010SilverStyle);
             // 
             // findButton
             // 
             this.findButton.Name = "findButton";
             this.findButton.OptionGroup = "style";
             this.findButton.Text = "Office 2010 Black";
-            this.findButton.Click += new System.EventHandler(this.ApplyStyleSix);
+            this.findButton.Click += new System.EventHandler(this.OnApplyOffice2010BlackStyle);
             // 
             // exitMenuItem
             // 
@@ -846,7 +846,7 @@ namespace App
             this.exitButton2.Name = "exitButton2";
             this.exitButton2.OptionGroup = "style";
             this.exitButton2.Text = "Metro";
-            this.exitButton2.Click += new System.EventHandler(this.OnApplySilverStyle);
+            this.exitButton2.Click += new System.EventHandler(this.OnApplyMetroStyle);
             // 
             // warningBox
             // 
@@ -1072,7 +1072,7 @@ namespace App
             this.browseButton.TabIndex = 2;
             this.browseButton.Text = "Browse...";
             this.browseButton.UseVisualStyleBackColor = true;
-            this.browseButton.Click += new System.EventHandler(this.HandleVersionBoxLeave);
+            this.browseButton.Click += new System.EventHandler(this.BrowseDiscName);
             // 
             // folderLabel
             // 
@@ -1097,7 +1097,7 @@ namespace App
             this.folderBrowseButton.TabIndex = 4;
             this.folderBrowseButton.Text = "Browse...";
             this.folderBrowseButton.UseVisualStyleBackColor = true;
-            this.folderBrowseButton.Click += new System.EventHandler(this.HandleTitleBoxLeave);
+            this.folderBrowseButton.Click += new System.EventHandler(this.BrowseFolderPath);
             // 
             // volumeLabelLabel
             // 
@@ -1122,7 +1122,7 @@ namespace App
             this.overwriteCheckBox2.TabIndex = 6;
             this.overwriteCheckBox2.Text = "Disc name:";
             this.overwriteCheckBox2.UseVisualStyleBackColor = true;
-            this.overwriteCheckBox2.CheckedChanged += new System.EventHandler(this.ApplySettingValue);
+            this.overwriteCheckBox2.CheckedChanged += new System.EventHandler(this.OnOverwriteCheckedChanged);
             // 
             // volumeNameTextBox
             // 
@@ -1241,7 +1241,7 @@ namespace App
             this.discPathBrowseButton.TabIndex = 2;
             this.discPathBrowseButton.Text = "Browse...";
             this.discPathBrowseButton.UseVisualStyleBackColor = true;
-            this.discPathBrowseButton.Click += new System.EventHandler(this.HandleNameBoxLeave);
+            this.discPathBrowseButton.Click += new System.EventHandler(this.BrowseDiscPath);
             // 
             // commentLabel
             // 
@@ -1689,7 +1689,7 @@ namespace App
             this.commentBrowseButton.TabIndex = 11;
             this.commentBrowseButton.Text = "Browse...";
             this.commentBrowseButton.UseVisualStyleBackColor = true;
-            this.commentBrowseButton.Click += new System.EventHandler(this.HandleCommentBoxLeave);
+            this.commentBrowseButton.Click += new System.EventHandler(this.BrowseCommentFile);
             // 
             // tabFifth
             // 
@@ -1773,7 +1773,7 @@ namespace App
             this.showRulersCheckBox.UseVisualStyleBackColor = true;
             // showRulersCheckBox and autoSaveCheckBox are the two choices of one setting: checking one clears the other.
             this.showRulersCheckBox.CheckBoxStyle = DevComponents.DotNetBar.Controls.eCheckBoxStyle.RadioButton;
-            this.showRulersCheckBox.CheckedChanged += new System.EventHandler(this.LoadComboAndIntegerInputs);
+            this.showRulersCheckBox.CheckedChanged += new System.EventHandler(this.OnShowRulersCheckedChanged);
             // 
             // rulerStepLabel
             // 
@@ -1877,7 +1877,7 @@ namespace App
             this.showGridCheckBox.Text = "Custom grid";
             this.showGridCheckBox.UseVisualStyleBackColor = true;
             this.showGridCheckBox.CheckBoxStyle = DevComponents.DotNetBar.Controls.eCheckBoxStyle.RadioButton;
-            this.showGridCheckBox.CheckedChanged += new System.EventHandler(this.LoadSecondIntegerInput);
+            this.showGridCheckBox.CheckedChanged += new System.EventHandler(this.OnShowGridCheckedChanged);
             // 
             // gridWidthLabel
             // 
@@ -1917,7 +1917,7 @@ namespace App
             this.checkForUpdatesCheckBox.TabIndex = 4;
             this.checkForUpdatesCheckBox.Text = "Custom limits";
             this.checkForUpdatesCheckBox.UseVisualStyleBackColor = true;
-            this.checkForUpdatesCheckBox.CheckedChanged += new System.EventHandler(this.LoadIntegerInput);
+            this.checkForUpdatesCheckBox.CheckedChanged += new System.EventHandler(this.OnCheckForUpdatesCheckedChanged);
             // 
             // undoLevelsLabel
             // 
@@ -2053,7 +2053,7 @@ namespace App
             this.logoBrowseButton.TabIndex = 5;
             this.logoBrowseButton.Text = "Browse...";
             this.logoBrowseButton.UseVisualStyleBackColor = true;
-            this.logoBrowseButton.Click += new System.EventHandler(this.SaveDocumentClick);
+            this.logoBrowseButton.Click += new System.EventHandler(this.BrowseLogo);
             // 
             // logoRemoveButton
             // 
@@ -2090,7 +2090,7 @@ namespace App
             this.splashBrowseButton.TabIndex = 8;
             this.splashBrowseButton.Text = "Browse...";
             this.splashBrowseButton.UseVisualStyleBackColor = true;
-            this.splashBrowseButton.Click += new System.EventHandler(this.OpenDocumentClick);
+            this.splashBrowseButton.Click += new System.EventHandler(this.BrowseSplash);
             // 
             // splashRemoveButton
             // 
@@ -2219,7 +2219,7 @@ namespace App
             this.moveUpButton.TabIndex = 2;
             this.moveUpButton.Text = "Move up";
             this.moveUpButton.UseVisualStyleBackColor = true;
-            this.moveUpButton.Click += new System.EventHandler(this.SetFlagOn);
+            this.moveUpButton.Click += new System.EventHandler(this.MoveFileUp);
             // 
             // moveDownButton
             // 
@@ -2229,7 +2229,7 @@ namespace App
             this.moveDownButton.TabIndex = 3;
             this.moveDownButton.Text = "Move down";
             this.moveDownButton.UseVisualStyleBackColor = true;
-            this.moveDownButton.Click += new System.EventHandler(this.SetFlagOff);
+            this.moveDownButton.Click += new System.EventHandler(this.MoveFileDown);
             // 
             // pathLabel
             // 
@@ -2400,7 +2400,7 @@ namespace App
             this.registerCheckBox.TabIndex = 6;
             this.registerCheckBox.Text = "Register the project";
             this.registerCheckBox.UseVisualStyleBackColor = true;
-            this.registerCheckBox.CheckedChanged += new System.EventHandler(this.LoadTextBoxes);
+            this.registerCheckBox.CheckedChanged += new System.EventHandler(this.OnRegisterCheckedChanged);
             // 
             // licenseKeyLabel
             // 

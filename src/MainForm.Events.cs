@@ -158,7 +158,7 @@ namespace App {
             balloonTip.Enabled = false;
         }
 
-        private void OnApplySilverStyle(object sender, EventArgs e) {
+        private void OnApplyMetroStyle(object sender, EventArgs e) {
             ApplyStyle(DevComponents.DotNetBar.eStyle.Metro);
         }
 

@@ -213,7 +213,7 @@ namespace App
             }
         }
 
-        private void HandleNameBoxLeave(object sender, EventArgs e)
+        private void BrowseDiscPath(object sender, EventArgs e)
         {
             if (!BrowseForFile(discPathTextBox, Resources.DiscPathDialogTitle, Resources.DiscPathDialogFilter))
                 return;
@@ -221,7 +221,7 @@ namespace App
             isDirty = true;
         }
 
-        private void HandleVersionBoxLeave(object sender, EventArgs e)
+        private void BrowseDiscName(object sender, EventArgs e)
         {
             if (!BrowseForFile(discNameTextBox, Resources.FileDialogTitle, Resources.FileDialogFilter))
                 return;
@@ -236,7 +236,7 @@ namespace App
             }
         }
 
-        private void HandleTitleBoxLeave(object sender, EventArgs e)
+        private void BrowseFolderPath(object sender, EventArgs e)
         {
             if (!BrowseForFile(folderTextBox, Resources.FileDialogTitle, Resources.FileDialogFilter))
                 return;
@@ -244,7 +244,7 @@ namespace App
             isDirty = true;
         }
 
-        private void HandleCommentBoxLeave(object sender, EventArgs e)
+        private void BrowseCommentFile(object sender, EventArgs e)
         {
             if (!BrowseForFile(commentBox, Resources.CommentDialogTitle, Resources.CommentDialogFilter))
                 return;

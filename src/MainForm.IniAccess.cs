@@ -10,7 +10,7 @@ namespace App
 
     public partial class MainForm : RibbonForm, ISingleInstanceForm
     {
-        private void OnRecentFileSelectionChanged(object sender, EventArgs e)
+        private void RemoveComboItem(object sender, EventArgs e)
         {
             // pendingIndex of -1 means nothing is queued for removal. After a removal the first
             // remaining entry becomes the next pending one. When the list runs empty, the fields

@@ -54,7 +54,7 @@ namespace App
             }
         }
 
-        private void SetFlagOn(object sender, EventArgs e)
+        private void MoveFileUp(object sender, EventArgs e)
         {
             // The selected item moves only when the checked count is exactly 1; in every other
             // case just the dirty flag is set.
@@ -66,9 +66,9 @@ namespace App
             isDirty = true;
         }
 
-        private void SetFlagOff(object sender, EventArgs e)
+        private void MoveFileDown(object sender, EventArgs e)
         {
-            // Same rule as SetFlagOn, but the move goes the other way.
+            // Same rule as MoveFileUp, but the move goes the other way.
             if (FileListView.CheckedItems.Count == 1)
             {
                 MoveSelectedItem(ref FileListView, false);
@@ -76,14 +76,14 @@ namespace App
             isDirty = true;
         }
 
-        private void ApplySettingValue(object sender, EventArgs e)
+        private void OnOverwriteCheckedChanged(object sender, EventArgs e)
         {
             // volumeNameTextBox is enabled or disabled to match overwriteCheckBox2.
             volumeNameTextBox.Enabled = overwriteCheckBox2.Checked;
             isDirty = true;
         }
 
-        private void LoadIntegerInput(object sender, EventArgs e)
+        private void OnCheckForUpdatesCheckedChanged(object sender, EventArgs e)
         {
             // undoLevelsInput and recentFilesCountInput both follow checkForUpdatesCheckBox.
             bool enabled = checkForUpdatesCheckBox.Checked;
@@ -93,7 +93,7 @@ namespace App
             isDirty = true;
         }
 
-        private void LoadComboAndIntegerInputs(object sender, EventArgs e)
+        private void OnShowRulersCheckedChanged(object sender, EventArgs e)
         {
             // All four ruler and language controls follow the one checkbox; enabled2 and enabled3
             // are copies of the same value.
@@ -107,7 +107,7 @@ namespace App
             isDirty = true;
         }
 
-        private void LoadSecondIntegerInput(object sender, EventArgs e)
+        private void OnShowGridCheckedChanged(object sender, EventArgs e)
         {
             // Both grid size inputs follow showGridCheckBox together.
             bool enabled = showGridCheckBox.Checked;
@@ -116,7 +116,7 @@ namespace App
             isDirty = true;
         }
 
-        private void LoadTextBoxes(object sender, EventArgs e)
+        private void OnRegisterCheckedChanged(object sender, EventArgs e)
         {
             // The download button, key box and log box are enabled or disabled together to match
             // registerCheckBox.

@@ -9,7 +9,7 @@ namespace App
 {
   public partial class MainForm : RibbonForm, ISingleInstanceForm
   {
-    private void OnRecentFileClicked(object sender, EventArgs e)
+    private void OnPageButtonClicked(object sender, EventArgs e)
     {
       // While the flag is set, a nested call skips this block, so only the clicked item is left
       // checked.

@@ -54,8 +54,8 @@ namespace App
 
 		#region Buttons
 
-		#region SaveDocumentClick
-		private void SaveDocumentClick(System.Object sender, System.EventArgs e)
+		#region BrowseLogo
+		private void BrowseLogo(System.Object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -106,8 +106,8 @@ namespace App
 		}
 		#endregion
 
-		#region OpenDocumentClick
-		private void OpenDocumentClick(System.Object sender, System.EventArgs e)
+		#region BrowseSplash
+		private void BrowseSplash(System.Object sender, System.EventArgs e)
 		{
 			try
 			{

@@ -183,7 +183,7 @@ namespace App
 				{
 					oCheckedItem = closeItem;
 				}
-				OnRecentFileClicked(oCheckedItem, EventArgs.Empty);
+				OnPageButtonClicked(oCheckedItem, EventArgs.Empty);
 			}
 
 			// The balloon is closed and disabled on any other tab. Nothing here turns it back on.

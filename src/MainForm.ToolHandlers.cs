@@ -366,7 +366,7 @@ namespace App
                 throw;
             }
         }
-        private void ApplyStyleSeven(object sender, System.EventArgs e)
+        private void OnApplyWindows7Style(object sender, System.EventArgs e)
         {
             try
             {
@@ -378,7 +378,7 @@ namespace App
                 throw;
             }
         }
-        private void ApplyStyleFive(object sender, System.EventArgs e)
+        private void OnApplyOffice2010BlueStyle(object sender, System.EventArgs e)
         {
             try
             {
@@ -390,7 +390,7 @@ namespace App
                 throw;
             }
         }
-        private void ApplyStyleFour(object sender, System.EventArgs e)
+        private void OnApplyOffice2010SilverStyle(object sender, System.EventArgs e)
         {
             try
             {
@@ -402,7 +402,7 @@ namespace App
                 throw;
             }
         }
-        private void ApplyStyleSix(object sender, System.EventArgs e)
+        private void OnApplyOffice2010BlackStyle(object sender, System.EventArgs e)
         {
             try
             {
