@@ -47,8 +47,8 @@ namespace App
 
 				using(StreamReader input = new StreamReader(newFileName, Encoding.Default))
 					{
-					while (input.EndOfStream == false)
-						fileItems.Add(input.ReadLine().TrimEnd(new char[0]));
+					while (!input.EndOfStream)
+						fileItems.Add(input.ReadLine().TrimEnd());
 					}
 				}
 
@@ -270,7 +270,7 @@ namespace App
 						continue;
 					if (!inSection)
 						{
-						if (!(s.ToLower() != string.Concat(StringDecryptor.Decrypt(52), itemName, StringDecryptor.Decrypt(55))))
+						if (s.ToLower() == string.Concat(StringDecryptor.Decrypt(52), itemName, StringDecryptor.Decrypt(55)))
 							inSection = true;
 						}
 					else

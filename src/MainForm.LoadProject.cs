@@ -181,7 +181,7 @@ namespace App {
                 try {
                     // A single empty element means no order was stored, so the list is left as it
                     // is.
-                    if (orderedNames.Length != 1 || !(orderedNames[0] == string.Empty)) {
+                    if (orderedNames.Length != 1 || orderedNames[0] != string.Empty) {
                         for (orderIndex = 0; orderIndex < orderedNames.Length; orderIndex++) {
                             itemIndex = 0;
                             // The item count is read on every pass, and scanning continues after a
