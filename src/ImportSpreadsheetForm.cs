@@ -59,7 +59,7 @@ namespace App
 		{
 			InitializeComponent();
 			
-			SingletonHolder80.Execute(this);
+			branolix.Common.Gui.FormLocalizer.Localize(this);
 		}
 		/// <summary>
 		/// Returns the live list that OkButton_Click fills. The OK button carries DialogResult.OK,
@@ -94,36 +94,36 @@ namespace App
 			
 			try
 			{ 
-				ListSynchronizer.Invoke(selectedItems);
+				selectedItems.Clear();
 				
-				enumerator = EnumeratorProvider.Invoke(ServiceHolder104.Invoke(itemsListView));
+				enumerator = itemsListView.Items.GetEnumerator();
 				
 				try
 				{ 
-					while (EnumeratorMoveNext.Invoke(enumerator)) 
+					while (enumerator.MoveNext()) 
 					{
-						item = (System.Windows.Forms.ListViewItem)EnumeratorCurrent.Invoke(enumerator);
+						item = (System.Windows.Forms.ListViewItem)enumerator.Current;
 						
 						// Only entries passing this check add values.
-						if (Marker071.Invoke(item)) 
+						if (item.Checked) 
 						{
 							// Subitem 1 is the second column, the values column. Each entry needs
 							// at least two subitems.
-							string s = SubItemTextReader.Invoke(ServiceHolder145.Invoke(SubItemCollectionAccessor.Invoke(item), 1));
+							string s = item.SubItems[1].Text;
 							separators = new char[] { ',' };
-							parts = StringSplitter2.Invoke(s, separators);
+							parts = s.Split(separators);
 							
 							partList = parts;
 							index = 0;
 							
 							for (; index < partList.Length; index++) 
-							{ part = SingletonHolder23.Invoke(partList[index], StringDecryptor.Decrypt(362), string.Empty);
+							{ part = partList[index].Replace(StringDecryptor.Decrypt(362), string.Empty);
 								
 								// The fixed text is removed first, so the membership test compares
 								// the part with the stored values in the same form.
-								if (!SingletonHolder09.Invoke(selectedItems, part)) 
+								if (!selectedItems.Contains(part)) 
 								{
-									DefaultHolder011.Invoke(selectedItems, part);
+									selectedItems.Add(part);
 								}
 							}
 						}
@@ -136,7 +136,7 @@ namespace App
 					disposable = (object)enumerator as System.IDisposable;
 					
 					if (disposable != null) 
-					{ DisposeHelper.Invoke(disposable);
+					{ disposable.Dispose();
 					}
 				}
 			}
@@ -170,11 +170,11 @@ namespace App
 				if (disposing) 
 				{ 
 					if (components != null) 
-					{ DisposeHelper.Invoke(components);
+					{ components.Dispose();
 					}
 				}
 				
-				SentinelHolder134.Execute(this, disposing);
+				base.Dispose(disposing);
 			}
 			catch (Exception ex)
 			{ ExceptionReporter.ReportWithArgument(ex, this, disposing);
@@ -192,133 +192,133 @@ namespace App
 			
 			try
 			{
-				resources = Marker064.Execute(TypeHandleConverter.Execute(typeof(ItemSelectionForm).TypeHandle));
-				captionLabel = SingletonHolder79.Execute();
-				okButton = SentinelHolder040.Execute();
-				cancelButton = SentinelHolder040.Execute();
-				itemsListView = ListViewExFactory.Execute();
-				nameColumnHeader = SentinelHolder107.Execute();
-				valuesColumnHeader = SentinelHolder107.Execute();
-				ServiceHolder115.Execute(this);
+				resources = new ComponentResourceManager(Type.GetTypeFromHandle(typeof(ItemSelectionForm).TypeHandle));
+				captionLabel = new DevComponents.DotNetBar.LabelX();
+				okButton = new DevComponents.DotNetBar.ButtonX();
+				cancelButton = new DevComponents.DotNetBar.ButtonX();
+				itemsListView = new DevComponents.DotNetBar.Controls.ListViewEx();
+				nameColumnHeader = new ColumnHeader();
+				valuesColumnHeader = new ColumnHeader();
+				this.SuspendLayout();
 				
-				SingletonHolder45.Invoke(captionLabel, null);
+				captionLabel.AccessibleDescription = null;
 				
-				ControlFontResetter.Invoke(captionLabel, null);
+				captionLabel.AccessibleName = null;
 				
-				Marker038.Invoke(resources, captionLabel, StringDecryptor.Decrypt(367));
+				resources.ApplyResources(captionLabel, StringDecryptor.Decrypt(367));
 				
-				ControlCursorSetter.Invoke(captionLabel, null);
+				captionLabel.BackgroundImage = null;
 				
-				Marker013.Invoke(captionLabel, null);
+				captionLabel.Cursor = null;
 				
-				DefaultHolder122.Invoke(captionLabel, null);
-				SingletonHolder12.Invoke(captionLabel, StringDecryptor.Decrypt(367));
-				ControlAlignmentSetter.Invoke(captionLabel, System.Drawing.StringAlignment.Near);
+				captionLabel.Font = null;
+				captionLabel.Name = StringDecryptor.Decrypt(367);
+				captionLabel.TextAlignment = System.Drawing.StringAlignment.Near;
 				
-				SingletonHolder45.Invoke(okButton, null);
+				okButton.AccessibleDescription = null;
 				
-				ControlFontResetter.Invoke(okButton, null);
-				ControlAccessibleRoleSetter.Invoke(okButton, System.Windows.Forms.AccessibleRole.PushButton);
+				okButton.AccessibleName = null;
+				okButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
 				
-				Marker038.Invoke(resources, okButton, StringDecryptor.Decrypt(394));
+				resources.ApplyResources(okButton, StringDecryptor.Decrypt(394));
 				
-				Marker084.Invoke(okButton, DevComponents.DotNetBar.eButtonColor.OrangeWithBackground);
+				okButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
 				
-				SingletonHolder28.Invoke(okButton, null);
+				okButton.Cursor = null;
 				
-				ServiceHolder044.Invoke(okButton, System.Windows.Forms.DialogResult.OK);
+				okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 				
-				DefaultHolder122.Invoke(okButton, null);
-				SingletonHolder12.Invoke(okButton, StringDecryptor.Decrypt(394));
-				ControlClickBinder.Invoke(okButton, new System.EventHandler(OkButton_Click));
+				okButton.Font = null;
+				okButton.Name = StringDecryptor.Decrypt(394);
+				okButton.Click += new System.EventHandler(OkButton_Click);
 				
-				SingletonHolder45.Invoke(cancelButton, null);
+				cancelButton.AccessibleDescription = null;
 				
-				ControlFontResetter.Invoke(cancelButton, null);
-				ControlAccessibleRoleSetter.Invoke(cancelButton, System.Windows.Forms.AccessibleRole.PushButton);
+				cancelButton.AccessibleName = null;
+				cancelButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
 				
-				Marker038.Invoke(resources, cancelButton, StringDecryptor.Decrypt(405));
+				resources.ApplyResources(cancelButton, StringDecryptor.Decrypt(405));
 				
-				Marker084.Invoke(cancelButton, DevComponents.DotNetBar.eButtonColor.OrangeWithBackground);
+				cancelButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
 				
-				SingletonHolder28.Invoke(cancelButton, null);
+				cancelButton.Cursor = null;
 				
-				ServiceHolder044.Invoke(cancelButton, System.Windows.Forms.DialogResult.Cancel);
+				cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 				
-				DefaultHolder122.Invoke(cancelButton, null);
-				SingletonHolder12.Invoke(cancelButton, StringDecryptor.Decrypt(405));
+				cancelButton.Font = null;
+				cancelButton.Name = StringDecryptor.Decrypt(405);
 				
-				SingletonHolder45.Invoke(itemsListView, null);
+				itemsListView.AccessibleDescription = null;
 				
-				ControlFontResetter.Invoke(itemsListView, null);
+				itemsListView.AccessibleName = null;
 				
-				Marker038.Invoke(resources, itemsListView, StringDecryptor.Decrypt(424));
+				resources.ApplyResources(itemsListView, StringDecryptor.Decrypt(424));
 				
-				ControlCursorSetter.Invoke(itemsListView, null);
-				DefaultHolder120.Invoke(ListViewColumnsAccessor.Invoke(itemsListView), StringDecryptor.Decrypt(447));
-				Marker086.Invoke(itemsListView, true);
+				itemsListView.BackgroundImage = null;
+				itemsListView.Columns.Add(StringDecryptor.Decrypt(447));
+				itemsListView.CheckBoxes = true;
 				
-				System.Windows.Forms.ListView.ColumnHeaderCollection columns = Marker063.Invoke(itemsListView);
+				System.Windows.Forms.ListView.ColumnHeaderCollection columns = itemsListView.Columns;
 				columnHeaders = new System.Windows.Forms.ColumnHeader[] { nameColumnHeader, valuesColumnHeader };
-				Marker054.Invoke(columns, columnHeaders);
+				columns.AddRange(columnHeaders);
 				
-				DefaultHolder122.Invoke(itemsListView, null);
+				itemsListView.Font = null;
 				
-				DefaultHolder144.Invoke(itemsListView, System.Windows.Forms.ColumnHeaderStyle.Nonclickable);
-				System.Windows.Forms.ListView.ListViewItemCollection items = ServiceHolder104.Invoke(itemsListView);
+				itemsListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+				System.Windows.Forms.ListView.ListViewItemCollection items = itemsListView.Items;
 				listViewItems = new System.Windows.Forms.ListViewItem[] {
-					(System.Windows.Forms.ListViewItem)ServiceHolder101.Invoke(resources, StringDecryptor.Decrypt(476)),
-					(System.Windows.Forms.ListViewItem)ServiceHolder101.Invoke(resources, StringDecryptor.Decrypt(511)),
-					(System.Windows.Forms.ListViewItem)ServiceHolder101.Invoke(resources, StringDecryptor.Decrypt(548)),
-					(System.Windows.Forms.ListViewItem)ServiceHolder101.Invoke(resources, StringDecryptor.Decrypt(585)),
-					(System.Windows.Forms.ListViewItem)ServiceHolder101.Invoke(resources, StringDecryptor.Decrypt(622)),
-					(System.Windows.Forms.ListViewItem)ServiceHolder101.Invoke(resources, StringDecryptor.Decrypt(659)),
-					(System.Windows.Forms.ListViewItem)ServiceHolder101.Invoke(resources, StringDecryptor.Decrypt(696)),
-					(System.Windows.Forms.ListViewItem)ServiceHolder101.Invoke(resources, StringDecryptor.Decrypt(733)),
-					(System.Windows.Forms.ListViewItem)ServiceHolder101.Invoke(resources, StringDecryptor.Decrypt(770))
+					(System.Windows.Forms.ListViewItem)resources.GetObject(StringDecryptor.Decrypt(476)),
+					(System.Windows.Forms.ListViewItem)resources.GetObject(StringDecryptor.Decrypt(511)),
+					(System.Windows.Forms.ListViewItem)resources.GetObject(StringDecryptor.Decrypt(548)),
+					(System.Windows.Forms.ListViewItem)resources.GetObject(StringDecryptor.Decrypt(585)),
+					(System.Windows.Forms.ListViewItem)resources.GetObject(StringDecryptor.Decrypt(622)),
+					(System.Windows.Forms.ListViewItem)resources.GetObject(StringDecryptor.Decrypt(659)),
+					(System.Windows.Forms.ListViewItem)resources.GetObject(StringDecryptor.Decrypt(696)),
+					(System.Windows.Forms.ListViewItem)resources.GetObject(StringDecryptor.Decrypt(733)),
+					(System.Windows.Forms.ListViewItem)resources.GetObject(StringDecryptor.Decrypt(770))
 				};
-				ServiceHolder034.Invoke(items, listViewItems);
-				DefaultHolder103.Invoke(itemsListView, false);
-				SingletonHolder12.Invoke(itemsListView, StringDecryptor.Decrypt(424));
-				ServiceHolder036.Invoke(itemsListView, false);
-				SortOrderSetter.Invoke(itemsListView, System.Windows.Forms.SortOrder.Ascending);
-				Marker145.Invoke(itemsListView, false);
-				SharedInstanceHolder.Invoke(itemsListView, System.Windows.Forms.View.Details);
+				items.AddRange(listViewItems);
+				itemsListView.MultiSelect = false;
+				itemsListView.Name = StringDecryptor.Decrypt(424);
+				itemsListView.ShowGroups = false;
+				itemsListView.Sorting = System.Windows.Forms.SortOrder.Ascending;
+				itemsListView.UseCompatibleStateImageBehavior = false;
+				itemsListView.View = System.Windows.Forms.View.Details;
 				
-				Marker038.Invoke(resources, nameColumnHeader, StringDecryptor.Decrypt(807));
+				resources.ApplyResources(nameColumnHeader, StringDecryptor.Decrypt(807));
 				
-				Marker038.Invoke(resources, valuesColumnHeader, StringDecryptor.Decrypt(828));
+				resources.ApplyResources(valuesColumnHeader, StringDecryptor.Decrypt(828));
 				
-				SentinelHolder100.Execute(this, okButton);
+				this.AcceptButton = okButton;
 				
-				SingletonHolder45.Execute(this, null);
+				this.AccessibleDescription = null;
 				
-				ControlFontResetter.Execute(this, null);
+				this.AccessibleName = null;
 				
-				Marker038.Invoke(resources, this, StringDecryptor.Decrypt(853));
+				resources.ApplyResources(this, StringDecryptor.Decrypt(853));
 				
-				ControlCursorSetter.Invoke(this, null);
+				this.BackgroundImage = null;
 				
-				CancelButtonSetter.Execute(this, cancelButton);
-				ServiceHolder060.Invoke(SentinelDefaultHolder001.Execute(this), itemsListView);
-				ServiceHolder060.Invoke(SentinelDefaultHolder001.Execute(this), cancelButton);
-				ServiceHolder060.Invoke(SentinelDefaultHolder001.Execute(this), okButton);
-				ServiceHolder060.Invoke(SentinelDefaultHolder001.Execute(this), captionLabel);
+				this.CancelButton = cancelButton;
+				this.Controls.Add(itemsListView);
+				this.Controls.Add(cancelButton);
+				this.Controls.Add(okButton);
+				this.Controls.Add(captionLabel);
 				
                 // 
                 // ItemSelectionForm
                 // 
-                ServiceHolder068.Invoke(this, true);
+                this.DoubleBuffered = true;
                 
-                DefaultHolder122.Invoke(this, null);
+                this.Font = null;
                 
-                FormBorderStyleSetter.Execute(this, System.Windows.Forms.FormBorderStyle.FixedDialog);
+                this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
                 
-                SingletonHolder21.Execute(this, null);
-                Marker117.Execute(this, false);
-                ServiceHolder020.Execute(this, false);
-                SingletonHolder12.Execute(this, StringDecryptor.Decrypt(864));
-                FormShowInTaskbarSetter.Execute(this, false);
+                this.Icon = null;
+                this.MaximizeBox = false;
+                this.MinimizeBox = false;
+                this.Name = StringDecryptor.Decrypt(864);
+                this.ShowInTaskbar = false;
 			}
 			catch (Exception ex)
 			{ ExceptionReporter.ReportWithState(ex, this, resources, columnHeaders, listViewItems);
