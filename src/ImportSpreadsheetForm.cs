@@ -192,7 +192,7 @@ namespace App
 			
 			try
 			{
-				resources = new ComponentResourceManager(Type.GetTypeFromHandle(typeof(ItemSelectionForm).TypeHandle));
+				resources = new ComponentResourceManager(typeof(ItemSelectionForm));
 				captionLabel = new DevComponents.DotNetBar.LabelX();
 				okButton = new DevComponents.DotNetBar.ButtonX();
 				cancelButton = new DevComponents.DotNetBar.ButtonX();

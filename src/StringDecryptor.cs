@@ -20,11 +20,6 @@ namespace App
         {
             return Decrypt(id);
         }
-
-        internal static string c101cf8e1dcd125923542454cc6e5a88a(int id)
-        {
-            return Decrypt(id);
-        }
     }
 
     /// <summary>
