@@ -105,7 +105,7 @@ namespace App
 
             try
             {
-                installPath = GetDataFolder(true);
+                installPath = GetUiLanguageCode(true);
                 if (installPath == StringDecryptor.Decrypt(905))
                 {
                     // The fallback applies only when both conditions hold; otherwise the data

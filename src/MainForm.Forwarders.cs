@@ -11,7 +11,7 @@ namespace App
         /// <summary>
         /// The code of the user interface's language, two letters ("de", "en") or the full name.
         /// </summary>
-        private static string GetDataFolder(bool twoLetterCode)
+        private static string GetUiLanguageCode(bool twoLetterCode)
         {
             return twoLetterCode ? CultureInfo.CurrentUICulture.TwoLetterISOLanguageName : CultureInfo.CurrentUICulture.Name;
         }
